@@ -1,0 +1,82 @@
+/*
+ * Identifies one stored folder-type link record by its Guid Id alone. The element constructor
+ * reads the Id attribute and throws InvalidOperationException when it is absent. Equals and
+ * GetHashCode both use only that Guid, so ids read from two elements with the same Id compare
+ * equal and hash alike.
+ */
+using System;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Dynamic;
+using System.Reflection;
+using System.Xml.Linq;
+
+using Composite.Core.Linq;
+using Composite.Core.Serialization;
+using Composite.Core.Types;
+using Composite.Core.Xml;
+using Composite.Data;
+using Composite.Data.Validation;
+using Composite.Plugins.Data.DataProviders;
+using Composite.Plugins.Data.DataProviders.XmlDataProvider;
+
+using Composite.Data.Types;
+
+
+
+namespace CompositeGenerated.DynamicXmlDataProvider
+{
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public sealed class Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId : IDataId
+	{
+		private int? _hashcode;
+		private Guid _propertyId;
+
+		private static XName _IdXName = "Id";
+
+
+		public Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId()
+		{
+		}
+
+		public Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId(XElement element)
+		{
+			XAttribute Id = element.Attribute(_IdXName);
+			if(Id == null)
+			{
+				throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
+			}
+			// The explicit Guid conversion parses the attribute text; text that is not a GUID
+			// makes it throw.
+			this._propertyId = (Guid)Id;
+		}
+
+        public Guid Id
+        { 
+			get { return _propertyId; }
+			set { _propertyId = value; }
+		}
+
+
+		/// <summary>
+		/// The caller must pass an id of this same type, because any other object makes the cast
+		/// throw.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			return this._propertyId.Equals(((Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId)obj)._propertyId);
+		}
+
+		public override int GetHashCode()
+		{
+			// The hash is computed from the Id on the first call and cached in _hashcode for every
+			// later call.
+			if(!_hashcode.HasValue)
+			{
+				_hashcode = this._propertyId.GetHashCode();
+			}
+
+			return _hashcode.Value;
+		}
+	}
+}

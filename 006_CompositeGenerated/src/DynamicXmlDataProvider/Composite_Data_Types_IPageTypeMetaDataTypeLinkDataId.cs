@@ -1,0 +1,81 @@
+/*
+ * Identifies one stored metadata-type link record by its Guid Id alone. The element constructor
+ * reads the Id attribute and throws InvalidOperationException when it is absent. Equals and
+ * GetHashCode both rely only on that Guid, so ids from elements that share an Id compare equal and
+ * hash alike.
+ */
+using System;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Dynamic;
+using System.Reflection;
+using System.Xml.Linq;
+
+using Composite.Core.Linq;
+using Composite.Core.Serialization;
+using Composite.Core.Types;
+using Composite.Core.Xml;
+using Composite.Data;
+using Composite.Data.Validation;
+using Composite.Plugins.Data.DataProviders;
+using Composite.Plugins.Data.DataProviders.XmlDataProvider;
+
+using Composite.Data.Types;
+
+
+
+namespace CompositeGenerated.DynamicXmlDataProvider
+{
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	public sealed class Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId : IDataId
+	{
+		private int? _hashcode;
+		private Guid _propertyId;
+
+		private static XName _IdXName = "Id";
+
+
+		public Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId()
+		{
+		}
+
+		public Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId(XElement element)
+		{
+			XAttribute Id = element.Attribute(_IdXName);
+			if(Id == null)
+			{
+				throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
+			}
+			// Converting the attribute to a Guid parses its text, and text that is not a GUID
+			// makes the conversion throw.
+			this._propertyId = (Guid)Id;
+		}
+
+        public Guid Id
+        { 
+			get { return _propertyId; }
+			set { _propertyId = value; }
+		}
+
+
+		/// <summary>
+		/// Only ids of this same type may be compared; any other object makes the cast throw.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			return this._propertyId.Equals(((Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId)obj)._propertyId);
+		}
+
+		public override int GetHashCode()
+		{
+			// The hash is computed from the Id once, on the first call, and the cached value is
+			// returned afterwards.
+			if(!_hashcode.HasValue)
+			{
+				_hashcode = this._propertyId.GetHashCode();
+			}
+
+			return _hashcode.Value;
+		}
+	}
+}
