@@ -86,7 +86,7 @@ namespace Host
         private static void List(string store, DataType type, TextWriter output)
         {
             int number = 0;
-            foreach (XElement element in Load(store).Root.Elements())
+            foreach (XElement element in Load(store).Root.Elements(type.Interface.Name))
             {
                 IData record = type.Read(element);
                 output.Write("#" + ++number);
@@ -106,8 +106,8 @@ namespace Host
         private static void Update(string store, DataType type, int number, IEnumerable<string> values, TextWriter output)
         {
             XDocument document = Load(store);
-            XElement element = document.Root.Elements().ElementAtOrDefault(number - 1);
-            if (element == null) throw new ArgumentException(store + " has no record " + number);
+            XElement element = document.Root.Elements(type.Interface.Name).ElementAtOrDefault(number - 1);
+            if (element == null) throw new ArgumentException(store + " has no " + type.Interface.Name + " record " + number);
             IData record = type.Read(element, true);
             if (type.Overlay != null)
             {
@@ -144,7 +144,7 @@ namespace Host
 
         private static void Install(string site, TextWriter output)
         {
-            PathUtil.BaseDirectory = site;
+            PathUtil.BaseDirectory = Path.GetFullPath(site);
             var installer = new DebugPackageInstallerFragmentInstaller();
             Validate(installer.Validate());
             foreach (XElement manifest in installer.Install()) output.WriteLine(manifest);
@@ -152,7 +152,7 @@ namespace Host
 
         private static void Uninstall(string site, string manifest, TextWriter output)
         {
-            PathUtil.BaseDirectory = site;
+            PathUtil.BaseDirectory = Path.GetFullPath(site);
             var uninstaller = new DebugPackageInstallerFragmentUninstaller { Configuration = XDocument.Load(manifest).Root.Elements().ToList() };
             Validate(uninstaller.Validate());
             uninstaller.Uninstall();

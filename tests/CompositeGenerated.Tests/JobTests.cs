@@ -11,6 +11,10 @@ namespace CompositeGenerated.Tests
     {
         private const string ChairId = "0f8fad5b-d9cb-469f-a165-70867728950e";
 
+        /// <summary>A user has no blank record, so its new record is an XML wrapper that needs every value-type field.</summary>
+        private static readonly string[] User = { "Composite.Data.Types.IUser", "Id=7c9e6679-7425-40de-944b-e07fc1f90ae7", "Username=ann",
+            "IsLocked=true", "LockoutReason=2", "LastPasswordChangeDate=2024-01-02T03:04:05" };
+
         private readonly string _folder = Directory.CreateTempSubdirectory("composite-generated-").FullName;
 
         private string Store { get { return Path.Combine(_folder, "store.xml"); } }
@@ -32,8 +36,7 @@ namespace CompositeGenerated.Tests
         public void AddStoresNewRecords()
         {
             Assert.Contains("Price=12.50", Run(0, "add", Store, "Domain.Entities.C1.Product", "Id=" + ChairId, "Name=Chair", "Price=12.50"));
-            Run(0, "add", Store, "Composite.Data.Types.IUser", "Id=7c9e6679-7425-40de-944b-e07fc1f90ae7", "Username=ann", "IsLocked=true",
-                "LockoutReason=2", "LastPasswordChangeDate=2024-01-02T03:04:05");
+            Run(0, new[] { "add", Store }.Concat(User).ToArray());
 
             XElement[] records = XDocument.Load(Store).Root.Elements().ToArray();
             Assert.Equal(ChairId, (string)records[0].Attribute("Id"));
@@ -47,8 +50,10 @@ namespace CompositeGenerated.Tests
         public void ListReadsRecordsBackWithTheirKeys()
         {
             Run(0, "add", Store, "Domain.Entities.C1.Product", "Id=" + ChairId, "Name=Chair, oak", "Price=12.50");
+            Run(0, new[] { "add", Store }.Concat(User).ToArray());
             string listed = Run(0, "list", Store, "Domain.Entities.C1.Product");
             Assert.Contains("#1 key: Id='" + ChairId + "'", listed);
+            Assert.DoesNotContain("#2", listed);
             Assert.Contains("  Name=Chair, oak", listed);
             Assert.Contains("  Description=null", listed);
         }
