@@ -76,11 +76,11 @@ namespace Host
             SetValues(type, record, values);
             type.Helper.ValidateDataType(record);
             XElement element;
-            type.Helper.CreateNewElement<IData>(record, out element, type.Interface.Name, ProviderName);
+            IData stored = type.Helper.CreateNewElement<IData>(record, out element, type.Interface.Name, ProviderName);
             XDocument document = Load(store);
             document.Root.Add(element);
             document.Save(store);
-            Print(type, type.Read(element), output);
+            Print(type, stored, output);
         }
 
         private static void List(string store, DataType type, TextWriter output)
