@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Composite.Core.Serialization
 {
@@ -113,23 +114,12 @@ namespace Composite.Core.Serialization
 
         private static T ReadValue<T>(string text, ref int position)
         {
-            if (string.CompareOrdinal(text, position, "null", 0, 4) == 0)
-            {
-                position += 4;
-                return default(T);
-            }
-            Expect(text, ref position, "'");
-            var value = new StringBuilder();
-            while (position < text.Length && text[position] != '\'')
-            {
-                if (text[position] == '\\') position++;
-                if (position == text.Length) break;
-                value.Append(text[position++]);
-            }
-            Expect(text, ref position, "'");
+            int start = position;
+            SkipValue(text, ref position);
+            if (text[start] != '\'') return default(T);
 
             Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-            string s = value.ToString();
+            string s = Regex.Replace(text.Substring(start + 1, position - start - 2), @"\\(.)", "$1", RegexOptions.Singleline);
             if (type == typeof(string)) return (T)(object)s;
             if (type == typeof(Guid)) return (T)(object)Guid.Parse(s);
             if (type == typeof(DateTime)) return (T)(object)DateTime.Parse(s, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
@@ -146,7 +136,7 @@ namespace Composite.Core.Serialization
             Expect(text, ref position, "'");
             while (position < text.Length && text[position] != '\'')
             {
-                position += text[position] == '\\' ? 2 : 1;
+                position = Math.Min(text.Length, position + (text[position] == '\\' ? 2 : 1));
             }
             Expect(text, ref position, "'");
         }
