@@ -61,15 +61,15 @@ namespace DebugPackageInstaller
 
         public override void Uninstall()
         {
-            foreach (XElement file in Configuration.Where(n => n.Name == "File"))
+            foreach (XElement file in Configuration.DescendantsAndSelf().Where(n => n.Name == "File"))
             {
                 var oldPath = (string)file.Attribute("oldPath");
                 var newPath = (string)file.Attribute("newPath");
 
-                if (File.Exists(oldPath))
+                if (File.Exists(oldPath) && File.Exists(newPath))
                 {
                     // File.Move throws when the destination exists, so the current file must be
-                    // removed first.
+                    // removed first; it is kept when there is no backup to put in its place.
                     File.Delete(oldPath);
                 }
                 // Moving restores the original and removes its backup in one step.

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using DebugPackageInstaller;
 using Xunit;
 
 namespace CompositeGenerated.Tests
@@ -116,6 +117,17 @@ namespace CompositeGenerated.Tests
             File.WriteAllText(dll, "debug build");
 
             Assert.Contains("restored " + dll, Run(0, "uninstall", site, manifest));
+            Assert.Equal("original Composite.dll", File.ReadAllText(dll));
+            Assert.False(File.Exists(dll + ".org"));
+
+            // Run again, there is no backup left: the file stays where it is.
+            Assert.StartsWith("error: FileNotFoundException", Run(1, "uninstall", site, manifest));
+            Assert.Equal("original Composite.dll", File.ReadAllText(dll));
+
+            // The package system hands the uninstaller what the installer returned, as it is.
+            var uninstaller = new DebugPackageInstallerFragmentUninstaller { Configuration = new DebugPackageInstallerFragmentInstaller().Install() };
+            File.WriteAllText(dll, "debug build");
+            uninstaller.Uninstall();
             Assert.Equal("original Composite.dll", File.ReadAllText(dll));
             Assert.False(File.Exists(dll + ".org"));
         }
