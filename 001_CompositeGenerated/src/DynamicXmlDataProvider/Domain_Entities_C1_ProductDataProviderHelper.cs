@@ -154,9 +154,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// <exclude />
         public override bool Equals(object obj)
         {
-            // The cast throws InvalidCastException for a different type and NullReferenceException
-            // for null instead of returning false.
-            return _propertyId.Equals(((Domain_Entities_C1_ProductDataId)obj)._propertyId);
+            // Null or an id of another type is never equal.
+            return obj is Domain_Entities_C1_ProductDataId && _propertyId.Equals(((Domain_Entities_C1_ProductDataId)obj)._propertyId);
         }
 
         /// <exclude />

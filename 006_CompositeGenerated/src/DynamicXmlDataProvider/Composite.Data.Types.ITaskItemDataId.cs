@@ -34,7 +34,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// Equality looks only at the Guid, so identifiers built from two elements that carry the
         /// same Id attribute compare equal.
         /// </summary>
-        public override bool Equals(object obj) { return this._propertyId.Equals(((Composite_Data_Types_ITaskItemDataId)obj)._propertyId); }
+        public override bool Equals(object obj) { return obj is Composite_Data_Types_ITaskItemDataId && this._propertyId.Equals(((Composite_Data_Types_ITaskItemDataId)obj)._propertyId); }
         /// <summary>
         /// The hash is taken from the Guid on the first call, kept in _hashcode, and returned
         /// unchanged on later calls.

@@ -35,7 +35,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// Only the Guid is compared, so two identifiers carrying the same Id are equal whatever
         /// element they came from.
         /// </summary>
-        public override bool Equals(object obj) { return this._propertyId.Equals(((Composite_Data_Types_IUrlConfigurationDataId)obj)._propertyId); }
+        public override bool Equals(object obj) { return obj is Composite_Data_Types_IUrlConfigurationDataId && this._propertyId.Equals(((Composite_Data_Types_IUrlConfigurationDataId)obj)._propertyId); }
         /// <summary>
         /// Computed from the Guid on the first call and served from _hashcode after that.
         /// </summary>

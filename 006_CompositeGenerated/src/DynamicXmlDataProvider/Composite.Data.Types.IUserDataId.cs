@@ -34,7 +34,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// Two identifiers are equal exactly when their Guids are equal, and no other value is
         /// compared.
         /// </summary>
-        public override bool Equals(object obj) { return this._propertyId.Equals(((Composite_Data_Types_IUserDataId)obj)._propertyId); }
+        public override bool Equals(object obj) { return obj is Composite_Data_Types_IUserDataId && this._propertyId.Equals(((Composite_Data_Types_IUserDataId)obj)._propertyId); }
         /// <summary>
         /// The hash is the Guid's hash, stored in _hashcode on the first call and reused after
         /// that.

@@ -85,7 +85,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return _propertyId.Equals(((Composite_Data_Types_ICompositionContainerDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_ICompositionContainerDataId && _propertyId.Equals(((Composite_Data_Types_ICompositionContainerDataId)obj)._propertyId);
 		}
 		
 		

@@ -72,9 +72,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public override bool Equals(object obj)
 		{
 			// Two keys are equal only when both the Guids match and the PlaceHolderId strings
-			// match ordinally; obj is cast to this key type, and this key's PlaceHolderId must be
-			// non-null.
-			return this._propertyPageId.Equals(((Composite_Data_Types_IPagePlaceholderContentDataId)obj)._propertyPageId) && this._propertyPlaceHolderId.Equals(((Composite_Data_Types_IPagePlaceholderContentDataId)obj)._propertyPlaceHolderId);
+			// match ordinally; only a key of this type can be equal, and this key's PlaceHolderId
+			// must be non-null.
+			return obj is Composite_Data_Types_IPagePlaceholderContentDataId && this._propertyPageId.Equals(((Composite_Data_Types_IPagePlaceholderContentDataId)obj)._propertyPageId) && this._propertyPlaceHolderId.Equals(((Composite_Data_Types_IPagePlaceholderContentDataId)obj)._propertyPlaceHolderId);
 		}
 
 		public override int GetHashCode()

@@ -58,8 +58,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{
-			// Equality is Guid equality; obj is cast to this key type before the comparison.
-			return (this._propertyId == ((Composite_Data_Types_IPageStructureDataId)obj)._propertyId);
+			// Equality is Guid equality; null or an id of another type is never equal.
+			return (obj is Composite_Data_Types_IPageStructureDataId && this._propertyId == ((Composite_Data_Types_IPageStructureDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

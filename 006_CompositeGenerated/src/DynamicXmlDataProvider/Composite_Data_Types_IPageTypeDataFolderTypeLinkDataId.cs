@@ -59,12 +59,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 
 		/// <summary>
-		/// The caller must pass an id of this same type, because any other object makes the cast
-		/// throw.
+		/// Only an id of this same type can be equal; null and any other object are not.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return this._propertyId.Equals(((Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId && this._propertyId.Equals(((Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

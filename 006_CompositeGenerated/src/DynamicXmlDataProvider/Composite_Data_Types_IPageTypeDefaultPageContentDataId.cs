@@ -58,11 +58,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 
 		/// <summary>
-		/// Expects another id of this same type; any other object makes the cast throw.
+		/// Only another id of this same type can be equal; any other object is not.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return this._propertyId.Equals(((Composite_Data_Types_IPageTypeDefaultPageContentDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IPageTypeDefaultPageContentDataId && this._propertyId.Equals(((Composite_Data_Types_IPageTypeDefaultPageContentDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

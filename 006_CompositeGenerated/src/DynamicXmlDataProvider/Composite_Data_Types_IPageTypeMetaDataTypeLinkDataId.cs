@@ -59,11 +59,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 
 		/// <summary>
-		/// Only ids of this same type may be compared; any other object makes the cast throw.
+		/// Only an id of this same type can be equal; null and any other object are not.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return this._propertyId.Equals(((Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId && this._propertyId.Equals(((Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

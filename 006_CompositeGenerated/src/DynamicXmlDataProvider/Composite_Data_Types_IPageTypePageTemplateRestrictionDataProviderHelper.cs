@@ -130,11 +130,11 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
             set { _propertyId = value; }
         }
         /// <summary>
-        /// Compares only the Guids. obj must be a key of this same type, or the cast throws.
+        /// Compares only the Guids. Null or a key of another type is never equal.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _propertyId.Equals(((Composite_Data_Types_IPageTypePageTemplateRestrictionDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IPageTypePageTemplateRestrictionDataId && _propertyId.Equals(((Composite_Data_Types_IPageTypePageTemplateRestrictionDataId)obj)._propertyId);
         }
         /// <summary>
         /// The hash is computed on the first call and cached, so Id should not change after the key

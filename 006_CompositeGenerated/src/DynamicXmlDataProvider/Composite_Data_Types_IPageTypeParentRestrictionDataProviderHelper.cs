@@ -128,12 +128,12 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
             set { _propertyId = value; }
         }
         /// <summary>
-        /// obj must be a key of this type. Anything else makes the cast throw, even before any
-        /// Guids are compared.
+        /// Only a key of this type can be equal; anything else is not, before any Guids are
+        /// compared.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _propertyId.Equals(((Composite_Data_Types_IPageTypeParentRestrictionDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IPageTypeParentRestrictionDataId && _propertyId.Equals(((Composite_Data_Types_IPageTypeParentRestrictionDataId)obj)._propertyId);
         }
         /// <summary>
         /// The hash is cached on the first call, so it will not follow a later change to Id. Keep

@@ -124,11 +124,11 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
             set { _propertyId = value; }
         }
         /// <summary>
-        /// The cast requires obj to be a key of this type. Other objects make it throw.
+        /// Only a key of this type can be equal; null and other objects are not.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _propertyId.Equals(((Composite_Data_Types_IPageTypeTreeLinkDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IPageTypeTreeLinkDataId && _propertyId.Equals(((Composite_Data_Types_IPageTypeTreeLinkDataId)obj)._propertyId);
         }
         /// <summary>
         /// The cached hash is kept even if Id changes later, so Id should stay fixed while the key

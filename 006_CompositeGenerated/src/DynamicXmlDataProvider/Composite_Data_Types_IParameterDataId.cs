@@ -81,7 +81,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		{
 			// Two ids are equal only when OwnerId and ParameterId both match. The same Guid pair
 			// always gives the same hash below.
-			return this._propertyOwnerId.Equals(((Composite_Data_Types_IParameterDataId)obj)._propertyOwnerId) && this._propertyParameterId.Equals(((Composite_Data_Types_IParameterDataId)obj)._propertyParameterId);
+			return obj is Composite_Data_Types_IParameterDataId && this._propertyOwnerId.Equals(((Composite_Data_Types_IParameterDataId)obj)._propertyOwnerId) && this._propertyParameterId.Equals(((Composite_Data_Types_IParameterDataId)obj)._propertyParameterId);
 		}
 		
 		/// <exclude />

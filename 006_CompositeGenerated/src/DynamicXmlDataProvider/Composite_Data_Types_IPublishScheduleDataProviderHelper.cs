@@ -124,11 +124,11 @@ if(((Composite.Data.Types.ISchedule)instance).LocaleCultureName != null) newElem
             set { _propertyId = value; }
         }
         /// <summary>
-        /// obj must be a key of this type, or the cast throws before any Guids are compared.
+        /// Only a key of this type can be equal; anything else is not, before any Guids are compared.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _propertyId.Equals(((Composite_Data_Types_IPublishScheduleDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IPublishScheduleDataId && _propertyId.Equals(((Composite_Data_Types_IPublishScheduleDataId)obj)._propertyId);
         }
         /// <summary>
         /// The hash is cached on the first call, so Id should not be changed while the key sits in

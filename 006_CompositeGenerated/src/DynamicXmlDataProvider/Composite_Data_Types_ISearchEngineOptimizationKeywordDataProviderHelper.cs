@@ -105,7 +105,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// </summary>
         public override bool Equals(object obj)
         {
-            return this._propertyKeyword.Equals(((Composite_Data_Types_ISearchEngineOptimizationKeywordDataId)obj)._propertyKeyword);
+            return obj is Composite_Data_Types_ISearchEngineOptimizationKeywordDataId && this._propertyKeyword.Equals(((Composite_Data_Types_ISearchEngineOptimizationKeywordDataId)obj)._propertyKeyword);
         }
         public override int GetHashCode()
         {

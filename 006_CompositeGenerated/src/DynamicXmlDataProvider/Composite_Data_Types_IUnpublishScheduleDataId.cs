@@ -57,7 +57,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public override bool Equals(object obj)
 		{
 			// Equality uses Id alone, the same field the hash uses.
-			return this._propertyId.Equals(((Composite_Data_Types_IUnpublishScheduleDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IUnpublishScheduleDataId && this._propertyId.Equals(((Composite_Data_Types_IUnpublishScheduleDataId)obj)._propertyId);
 		}
 		
 		/// <exclude />

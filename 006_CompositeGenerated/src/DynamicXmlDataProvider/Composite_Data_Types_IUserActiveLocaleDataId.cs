@@ -47,7 +47,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{		
-			return _propertyId.Equals(((Composite_Data_Types_IUserActiveLocaleDataId)obj)._propertyId);		}
+			return obj is Composite_Data_Types_IUserActiveLocaleDataId && _propertyId.Equals(((Composite_Data_Types_IUserActiveLocaleDataId)obj)._propertyId);		}
 
 		public override int GetHashCode()
 		{

@@ -127,7 +127,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public override bool Equals(object obj)
 		{		
 			// Two keys are equal exactly when their Guids are equal, matching GetHashCode.
-			return _propertyId.Equals(((Composite_Data_Types_IUserPasswordHistoryDataId)obj)._propertyId);		}
+			return obj is Composite_Data_Types_IUserPasswordHistoryDataId && _propertyId.Equals(((Composite_Data_Types_IUserPasswordHistoryDataId)obj)._propertyId);		}
 
 		public override int GetHashCode()
 		{

@@ -49,8 +49,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// </summary>
         public override bool Equals(object obj)
         {
-            Composite_Data_Types_IUserPermissionDefinitionDataId castedObj = (Composite_Data_Types_IUserPermissionDefinitionDataId)obj;
-            return (this._propertyId.Equals(castedObj._propertyId));
+            Composite_Data_Types_IUserPermissionDefinitionDataId castedObj = obj as Composite_Data_Types_IUserPermissionDefinitionDataId;
+            return (castedObj != null && this._propertyId.Equals(castedObj._propertyId));
         }
 
            

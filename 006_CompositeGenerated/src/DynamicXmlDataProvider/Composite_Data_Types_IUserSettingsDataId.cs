@@ -50,8 +50,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// </summary>
         public override bool Equals(object obj)
         {
-            Composite_Data_Types_IUserSettingsDataId castedObj = (Composite_Data_Types_IUserSettingsDataId)obj;
-            return (this._propertyUsername.Equals(castedObj._propertyUsername));
+            Composite_Data_Types_IUserSettingsDataId castedObj = obj as Composite_Data_Types_IUserSettingsDataId;
+            return (castedObj != null && this._propertyUsername.Equals(castedObj._propertyUsername));
         }
 
            

@@ -48,7 +48,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{
-			return _propertyId.Equals(((Composite_Data_Types_IXsltFunctionDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IXsltFunctionDataId && _propertyId.Equals(((Composite_Data_Types_IXsltFunctionDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

@@ -49,7 +49,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{
-			return _propertyId.Equals(((Composite_Forms_ContactForm_EmailTemplateDataId)obj)._propertyId);
+			return obj is Composite_Forms_ContactForm_EmailTemplateDataId && _propertyId.Equals(((Composite_Forms_ContactForm_EmailTemplateDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

@@ -48,7 +48,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{
-			return _propertyId.Equals(((Content_ContentSpotDataId)obj)._propertyId);
+			return obj is Content_ContentSpotDataId && _propertyId.Equals(((Content_ContentSpotDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

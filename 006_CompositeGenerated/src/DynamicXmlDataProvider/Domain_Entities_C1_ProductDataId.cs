@@ -41,9 +41,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// <exclude />
 		public override bool Equals(object obj)
 		{
-			// Throws InvalidCastException when obj is another type, and NullReferenceException
-			// when it is null.
-			return this._propertyId.Equals(((Domain_Entities_C1_ProductDataId)obj)._propertyId);
+			// Null or an id of another type is never equal.
+			return obj is Domain_Entities_C1_ProductDataId && this._propertyId.Equals(((Domain_Entities_C1_ProductDataId)obj)._propertyId);
 				}
 
 				/// <exclude />

@@ -142,7 +142,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         /// keys.
         /// </summary>
         public override bool Equals(object obj) {
-            return this._propertyFunctionName.Equals(((Composite_Data_Types_ICustomFunctionCallEditorMappingDataId)(obj))._propertyFunctionName);
+            return obj is Composite_Data_Types_ICustomFunctionCallEditorMappingDataId && this._propertyFunctionName.Equals(((Composite_Data_Types_ICustomFunctionCallEditorMappingDataId)(obj))._propertyFunctionName);
         }
         
         public override int GetHashCode() {

@@ -142,7 +142,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         /// is equal.
         /// </summary>
         public override bool Equals(object obj) {
-            return this._propertyId.Equals(((Composite_Data_Types_IDataItemTreeAttachmentPointDataId)(obj))._propertyId);
+            return obj is Composite_Data_Types_IDataItemTreeAttachmentPointDataId && this._propertyId.Equals(((Composite_Data_Types_IDataItemTreeAttachmentPointDataId)(obj))._propertyId);
         }
         
         public override int GetHashCode() {

@@ -123,7 +123,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         }
         
         public override bool Equals(object obj) {
-            return this._propertyId.Equals(((Composite_Data_Types_IFlowInformationDataId)(obj))._propertyId);
+            return obj is Composite_Data_Types_IFlowInformationDataId && this._propertyId.Equals(((Composite_Data_Types_IFlowInformationDataId)(obj))._propertyId);
         }
         
         public override int GetHashCode() {

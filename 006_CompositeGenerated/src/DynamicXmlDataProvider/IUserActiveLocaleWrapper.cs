@@ -383,7 +383,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		}
 		public override bool Equals(System.Object obj)
 		{
-			return _propertyId.Equals(((Composite_Data_Types_IUserConsoleInformationDataId)obj)._propertyId);
+			return obj is Composite_Data_Types_IUserConsoleInformationDataId && _propertyId.Equals(((Composite_Data_Types_IUserConsoleInformationDataId)obj)._propertyId);
 		}
 		public override int GetHashCode()
 		{
@@ -587,7 +587,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		}
 		public override bool Equals(System.Object obj)
 		{
-			return _propertyUsername.Equals(((Composite_Data_Types_IUserDeveloperSettingsDataId)obj)._propertyUsername);
+			return obj is Composite_Data_Types_IUserDeveloperSettingsDataId && _propertyUsername.Equals(((Composite_Data_Types_IUserDeveloperSettingsDataId)obj)._propertyUsername);
 		}
 		public override int GetHashCode()
 		{

@@ -66,7 +66,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         {
             // An id matches another only when both Guids match, so the same user in two groups
             // gives two different ids.
-            return _propertyUserId.Equals(((Composite_Data_Types_IUserUserGroupRelationDataId)obj)._propertyUserId) && _propertyUserGroupId.Equals(((Composite_Data_Types_IUserUserGroupRelationDataId)obj)._propertyUserGroupId);
+            return obj is Composite_Data_Types_IUserUserGroupRelationDataId && _propertyUserId.Equals(((Composite_Data_Types_IUserUserGroupRelationDataId)obj)._propertyUserId) && _propertyUserGroupId.Equals(((Composite_Data_Types_IUserUserGroupRelationDataId)obj)._propertyUserGroupId);
         }
 
         public override int GetHashCode()

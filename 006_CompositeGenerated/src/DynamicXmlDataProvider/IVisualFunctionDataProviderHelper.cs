@@ -55,7 +55,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         {
             // Two ids are equal when their Guids match, so two elements with the same Id attribute
             // count as the same record.
-            return _propertyId.Equals(((Composite_Data_Types_IVisualFunctionDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IVisualFunctionDataId && _propertyId.Equals(((Composite_Data_Types_IVisualFunctionDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()

@@ -49,7 +49,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 		public override bool Equals(object obj)
 		{
-			return _propertyId.Equals(((Layout_Navigation_TopLinkDataId)obj)._propertyId);
+			return obj is Layout_Navigation_TopLinkDataId && _propertyId.Equals(((Layout_Navigation_TopLinkDataId)obj)._propertyId);
 		}
 
 		public override int GetHashCode()

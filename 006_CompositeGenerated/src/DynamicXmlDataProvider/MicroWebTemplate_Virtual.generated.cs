@@ -355,7 +355,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         {
             // Only the Guids are compared, so two identities read from different elements that
             // have the same Id attribute are equal.
-            return _propertyId.Equals( ((Composite_Data_Types_IXmlPageTemplateDataId)obj)._propertyId );
+            return obj is Composite_Data_Types_IXmlPageTemplateDataId && _propertyId.Equals( ((Composite_Data_Types_IXmlPageTemplateDataId)obj)._propertyId );
         }
 
 
@@ -698,7 +698,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public override bool Equals(object obj)
         {
             // Only the Id Guids are compared.
-            return _propertyId.Equals( ((Composite_Data_Types_IPageTypeDataId)obj)._propertyId );
+            return obj is Composite_Data_Types_IPageTypeDataId && _propertyId.Equals( ((Composite_Data_Types_IPageTypeDataId)obj)._propertyId );
         }
 
 

@@ -40,9 +40,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// <exclude />
 		public override bool Equals(object obj)
 		{
-			// Casts without a type check, so a different type throws InvalidCastException and null
-			// throws NullReferenceException instead of returning false.
-			return this._propertyId.Equals(((CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId)(obj))._propertyId);
+			// Null or an id of another type is never equal.
+			return obj is CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId && this._propertyId.Equals(((CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId)(obj))._propertyId);
 		}
 
 		/// <exclude />
@@ -95,7 +94,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public override bool Equals(object obj)
 		{
 			// Throws NullReferenceException when this key's CultureName is null.
-			return this._propertyCultureName.Equals(((CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId)(obj))._propertyCultureName);
+			return obj is CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId && this._propertyCultureName.Equals(((CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId)(obj))._propertyCultureName);
 		}
 
 		/// <exclude />

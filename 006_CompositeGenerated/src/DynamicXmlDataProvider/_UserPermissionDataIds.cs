@@ -32,7 +32,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
         public override bool Equals(object obj)
         {
-            return this._propertyId.Equals(((Composite_Data_Types_IUserPermissionDefinitionPermissionTypeDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IUserPermissionDefinitionPermissionTypeDataId && this._propertyId.Equals(((Composite_Data_Types_IUserPermissionDefinitionPermissionTypeDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()
@@ -68,7 +68,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
         public override bool Equals(object obj)
         {
-            return this._propertyId.Equals(((Composite_Data_Types_IUserActivePerspectiveDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IUserActivePerspectiveDataId && this._propertyId.Equals(((Composite_Data_Types_IUserActivePerspectiveDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()
@@ -104,7 +104,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
         public override bool Equals(object obj)
         {
-            return this._propertyId.Equals(((Composite_Data_Types_IUserGroupActivePerspectiveDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IUserGroupActivePerspectiveDataId && this._propertyId.Equals(((Composite_Data_Types_IUserGroupActivePerspectiveDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()
@@ -140,7 +140,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
         public override bool Equals(object obj)
         {
-            return this._propertyId.Equals(((Composite_Data_Types_IUserGroupPermissionDefinitionDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IUserGroupPermissionDefinitionDataId && this._propertyId.Equals(((Composite_Data_Types_IUserGroupPermissionDefinitionDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()
@@ -176,7 +176,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
         public override bool Equals(object obj)
         {
-            return this._propertyId.Equals(((Composite_Data_Types_IUserGroupPermissionDefinitionPermissionTypeDataId)obj)._propertyId);
+            return obj is Composite_Data_Types_IUserGroupPermissionDefinitionPermissionTypeDataId && this._propertyId.Equals(((Composite_Data_Types_IUserGroupPermissionDefinitionPermissionTypeDataId)obj)._propertyId);
         }
 
         public override int GetHashCode()

@@ -183,7 +183,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		
 		public override bool Equals(object obj)
 		{
-			return this._propertyId.Equals(((Composite_Forms_ContactFormDataDataId)obj)._propertyId);
+			return obj is Composite_Forms_ContactFormDataDataId && this._propertyId.Equals(((Composite_Forms_ContactFormDataDataId)obj)._propertyId);
 		}
 		
 		public override int GetHashCode()

@@ -153,7 +153,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		
 		public override bool Equals(object obj)
 		{
-			return this._propertyId.Equals(((Composite_Forms_ContactForm_EmailTemplateDataId)obj)._propertyId);
+			return obj is Composite_Forms_ContactForm_EmailTemplateDataId && this._propertyId.Equals(((Composite_Forms_ContactForm_EmailTemplateDataId)obj)._propertyId);
 		}
 		
 		public override int GetHashCode()
