@@ -189,7 +189,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         private ExtendedNullable<string> _descriptionNullable = new ExtendedNullable<string>();
         private ExtendedNullable<string> _priceNullable = new ExtendedNullable<string>();
         /// <summary>
-        /// Looked up once per type; it is not used by the members shown.
+        /// Looked up once per type; no member of this class uses it.
         /// </summary>
         private static MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
 
@@ -341,8 +341,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_idNullable.HasValue)
             {
                 var attribute = _element.Attribute("Id");
-                // This copy is not read afterwards; the buffered value is used directly below.
-                var attributeTempValue = _idNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("Id", _idNullable.Value);
