@@ -29,9 +29,9 @@ namespace DebugPackageInstaller
 
             var backupManifest = new XElement("FilesBackedUp");
 
-            foreach (string filePath in FilesToBackup)
+            foreach (string fileName in FilesToBackup)
             {
-                string oldPath = Path.Combine(binDirectory, filePath);
+                string oldPath = Path.Combine(binDirectory, fileName);
                 // The backup sits beside the original with ".org" appended, e.g. Bin\Composite.dll
                 // becomes Bin\Composite.dll.org.
                 string newPath = oldPath + ".org";
