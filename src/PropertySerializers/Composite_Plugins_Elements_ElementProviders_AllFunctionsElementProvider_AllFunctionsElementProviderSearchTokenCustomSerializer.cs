@@ -13,31 +13,18 @@ namespace CompositeGenerated.PropertySerializers
 		/// </summary>
 		public void Serialize(object propertyClass, System.Text.StringBuilder serializedValues)
 		{
-			Composite.Plugins.Elements.ElementProviders.AllFunctionsElementProvider.AllFunctionsElementProviderSearchToken c;
+			Composite.Plugins.Elements.ElementProviders.AllFunctionsElementProvider.AllFunctionsElementProviderSearchToken searchToken;
 			// A failed cast is rethrown as ArgumentException carrying the expected type name, with
 			// the cast failure kept as the inner exception.
 			try {
-				c = (Composite.Plugins.Elements.ElementProviders.AllFunctionsElementProvider.AllFunctionsElementProviderSearchToken)propertyClass;
+				searchToken = (Composite.Plugins.Elements.ElementProviders.AllFunctionsElementProvider.AllFunctionsElementProviderSearchToken)propertyClass;
 			} catch (System.Exception ex) {
-				throw new System.ArgumentException("The supplied propertyClass is not of type \'" +
-				"Composite" +
-				"." +
-				"Plugins" +
-				"." +
-				"Elements" +
-				"." +
-				"ElementProviders" +
-				"." +
-				"AllFunctionsElementProvider" +
-				"." +
-				"AllFunctionsElementProviderSearchToken" +
-				"\'", ex);
+				throw new System.ArgumentException("The supplied propertyClass is not of type 'Composite.Plugins.Elements.ElementProviders.AllFunctionsElementProvider.AllFunctionsElementProviderSearchToken'", ex);
 			}
 			
-			StringConversionServices.SerializeKeyValuePair<string>(serializedValues, "AcceptableTypes", c.AcceptableTypes);
+			StringConversionServices.SerializeKeyValuePair<string>(serializedValues, "AcceptableTypes", searchToken.AcceptableTypes);
 			serializedValues.Append(", ");
-			// Keyword is read through the SearchToken base type; the cast selects that member.
-			StringConversionServices.SerializeKeyValuePair<string>(serializedValues, "Keyword", ((Composite.C1Console.Elements.SearchToken)(c)).Keyword);
+			StringConversionServices.SerializeKeyValuePair<string>(serializedValues, "Keyword", searchToken.Keyword);
 		}
 		
 		public object Deserialize(System.Collections.Generic.Dictionary<string, string> objectState)
@@ -46,7 +33,7 @@ namespace CompositeGenerated.PropertySerializers
 			// The indexer throws KeyNotFoundException when either key is missing from objectState,
 			// so both pairs must be present.
 			result.AcceptableTypes = StringConversionServices.DeserializeValue<string>(objectState["AcceptableTypes"], result.AcceptableTypes);
-			((Composite.C1Console.Elements.SearchToken)(result)).Keyword = StringConversionServices.DeserializeValue<string>(objectState["Keyword"], ((Composite.C1Console.Elements.SearchToken)(result)).Keyword);
+			result.Keyword = StringConversionServices.DeserializeValue<string>(objectState["Keyword"], result.Keyword);
 			return result;
 		}
 	}
