@@ -73,66 +73,66 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // attribute and never removes it.
             if (_idNullable != null)
             {
-                var __attribute = _element.Attribute("Id");
+                var attribute = _element.Attribute("Id");
                 var _value = _idNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
             if (_culturenameNullable != null)
             {
-                var __attribute = _element.Attribute("CultureName");
+                var attribute = _element.Attribute("CultureName");
                 var _value = _culturenameNullable.Value;
                 // Example: CultureName was assigned null and the element holds
                 // CultureName="en-US". The else branch removes the attribute, and later reads
                 // return the pending null.
                 if (_culturenameNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("CultureName", _culturenameNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("CultureName", _culturenameNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_culturenameNullable.Value);
+                        attribute.SetValue(_culturenameNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             if (_urlmappingnameNullable != null)
             {
-                var __attribute = _element.Attribute("UrlMappingName");
+                var attribute = _element.Attribute("UrlMappingName");
                 var _value = _urlmappingnameNullable.Value;
                 if (_urlmappingnameNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("UrlMappingName", _urlmappingnameNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("UrlMappingName", _urlmappingnameNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_urlmappingnameNullable.Value);
+                        attribute.SetValue(_urlmappingnameNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
@@ -140,16 +140,16 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // is never removed.
             if (_isdefaultNullable != null)
             {
-                var __attribute = _element.Attribute("IsDefault");
+                var attribute = _element.Attribute("IsDefault");
                 var _value = _isdefaultNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("IsDefault", _isdefaultNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("IsDefault", _isdefaultNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_isdefaultNullable.Value);
+                    attribute.SetValue(_isdefaultNullable.Value);
                 }
             }
         }

@@ -75,90 +75,90 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // Id is a value type, so a pending Id is always written and never removed.
             if (_idNullable != null)
             {
-                var __attribute = _element.Attribute("Id");
+                var attribute = _element.Attribute("Id");
                 var _value = _idNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
             if (_taskidNullable != null)
             {
-                var __attribute = _element.Attribute("TaskId");
+                var attribute = _element.Attribute("TaskId");
                 var _value = _taskidNullable.Value;
                 // Example: TaskId was assigned "abc" and the element lacks the attribute, so
                 // TaskId="abc" is added. Had TaskId been assigned null, an existing TaskId
                 // attribute would have been removed.
                 if (_taskidNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("TaskId", _taskidNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("TaskId", _taskidNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_taskidNullable.Value);
+                        attribute.SetValue(_taskidNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             if (_taskmanagertypeNullable != null)
             {
-                var __attribute = _element.Attribute("TaskManagerType");
+                var attribute = _element.Attribute("TaskManagerType");
                 var _value = _taskmanagertypeNullable.Value;
                 if (_taskmanagertypeNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("TaskManagerType", _taskmanagertypeNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("TaskManagerType", _taskmanagertypeNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_taskmanagertypeNullable.Value);
+                        attribute.SetValue(_taskmanagertypeNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             if (_serializedflowtokenNullable != null)
             {
-                var __attribute = _element.Attribute("SerializedFlowToken");
+                var attribute = _element.Attribute("SerializedFlowToken");
                 var _value = _serializedflowtokenNullable.Value;
                 if (_serializedflowtokenNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("SerializedFlowToken", _serializedflowtokenNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("SerializedFlowToken", _serializedflowtokenNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_serializedflowtokenNullable.Value);
+                        attribute.SetValue(_serializedflowtokenNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
@@ -166,16 +166,16 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // form, the form the getter parses back.
             if (_starttimeNullable != null)
             {
-                var __attribute = _element.Attribute("StartTime");
+                var attribute = _element.Attribute("StartTime");
                 var _value = _starttimeNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("StartTime", _starttimeNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("StartTime", _starttimeNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_starttimeNullable.Value);
+                    attribute.SetValue(_starttimeNullable.Value);
                 }
             }
         }

@@ -49,42 +49,42 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             _element = wrappedElement;
             if (_idNullable != null)
             {
-                var __attribute = _element.Attribute("Id");
+                var attribute = _element.Attribute("Id");
                 var _value = _idNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
             if (_pageurlsuffixNullable != null)
             {
-                var __attribute = _element.Attribute("PageUrlSuffix");
+                var attribute = _element.Attribute("PageUrlSuffix");
                 var _value = _pageurlsuffixNullable.Value;
                 // Example: PageUrlSuffix was assigned ".html" and the element already has the
                 // attribute, so its value is overwritten. Had it been assigned null, the attribute
                 // would have been removed.
                 if (_pageurlsuffixNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("PageUrlSuffix", _pageurlsuffixNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("PageUrlSuffix", _pageurlsuffixNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_pageurlsuffixNullable.Value);
+                        attribute.SetValue(_pageurlsuffixNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }

@@ -23,9 +23,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         {
             // Fails with InvalidOperationException when the element has no Id. The Guid conversion
             // below throws on malformed text.
-            var a = element.Attribute(_IdXName);
-            if (a == null) throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
-            this._propertyId = (System.Guid)a;
+            var attribute = element.Attribute(_IdXName);
+            if (attribute == null) throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
+            this._propertyId = (System.Guid)attribute;
         }
 
         public System.Guid Id { get { return this._propertyId; } set { this._propertyId = value; } }

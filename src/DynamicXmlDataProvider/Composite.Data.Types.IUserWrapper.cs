@@ -102,41 +102,41 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // removal.
             if (_idNullable != null)
             {
-                var __attribute = _element.Attribute("Id");
+                var attribute = _element.Attribute("Id");
                 var _value = _idNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
             // Example: Username was assigned null and the element has Username="x", so the
             // attribute is removed. A later read of Username still returns the pending null.
             if (_usernameNullable != null)
             {
-                var __attribute = _element.Attribute("Username");
+                var attribute = _element.Attribute("Username");
                 var _value = _usernameNullable.Value;
                 if (_usernameNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("Username", _usernameNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("Username", _usernameNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_usernameNullable.Value);
+                        attribute.SetValue(_usernameNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
@@ -144,73 +144,73 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // while assigning null removes the attribute.
             if (_nameNullable != null)
             {
-                var __attribute = _element.Attribute("Name");
+                var attribute = _element.Attribute("Name");
                 var _value = _nameNullable.Value;
                 if (_nameNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("Name", _nameNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("Name", _nameNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_nameNullable.Value);
+                        attribute.SetValue(_nameNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             if (_emailNullable != null)
             {
-                var __attribute = _element.Attribute("Email");
+                var attribute = _element.Attribute("Email");
                 var _value = _emailNullable.Value;
                 if (_emailNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("Email", _emailNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("Email", _emailNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_emailNullable.Value);
+                        attribute.SetValue(_emailNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             if (_groupNullable != null)
             {
-                var __attribute = _element.Attribute("Group");
+                var attribute = _element.Attribute("Group");
                 var _value = _groupNullable.Value;
                 if (_groupNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("Group", _groupNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("Group", _groupNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_groupNullable.Value);
+                        attribute.SetValue(_groupNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
@@ -218,82 +218,82 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // not removed.
             if (_islockedNullable != null)
             {
-                var __attribute = _element.Attribute("IsLocked");
+                var attribute = _element.Attribute("IsLocked");
                 var _value = _islockedNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("IsLocked", _islockedNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("IsLocked", _islockedNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_islockedNullable.Value);
+                    attribute.SetValue(_islockedNullable.Value);
                 }
             }
             // Example: LockoutReason assigned 0 is written as "0". The attribute stays present, so
             // reads after the commit never throw for it.
             if (_lockoutreasonNullable != null)
             {
-                var __attribute = _element.Attribute("LockoutReason");
+                var attribute = _element.Attribute("LockoutReason");
                 var _value = _lockoutreasonNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("LockoutReason", _lockoutreasonNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("LockoutReason", _lockoutreasonNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_lockoutreasonNullable.Value);
+                    attribute.SetValue(_lockoutreasonNullable.Value);
                 }
             }
             // A pending null removes EncryptedPassword from the element. Any other value is stored
             // as given.
             if (_encryptedpasswordNullable != null)
             {
-                var __attribute = _element.Attribute("EncryptedPassword");
+                var attribute = _element.Attribute("EncryptedPassword");
                 var _value = _encryptedpasswordNullable.Value;
                 if (_encryptedpasswordNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("EncryptedPassword", _encryptedpasswordNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("EncryptedPassword", _encryptedpasswordNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_encryptedpasswordNullable.Value);
+                        attribute.SetValue(_encryptedpasswordNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
             // Follows the same add, overwrite or remove rules as EncryptedPassword.
             if (_passwordhashsaltNullable != null)
             {
-                var __attribute = _element.Attribute("PasswordHashSalt");
+                var attribute = _element.Attribute("PasswordHashSalt");
                 var _value = _passwordhashsaltNullable.Value;
                 if (_passwordhashsaltNullable.Value != null)
                 {
-                    if (__attribute == null)
+                    if (attribute == null)
                     {
-                        __attribute = new XAttribute("PasswordHashSalt", _passwordhashsaltNullable.Value);
-                        _element.Add(__attribute);
+                        attribute = new XAttribute("PasswordHashSalt", _passwordhashsaltNullable.Value);
+                        _element.Add(attribute);
                     }
                     else
                     {
-                        __attribute.SetValue(_passwordhashsaltNullable.Value);
+                        attribute.SetValue(_passwordhashsaltNullable.Value);
                     }
                 }
                 else
                 {
-                    if (__attribute != null)
+                    if (attribute != null)
                     {
-                        __attribute.Remove();
+                        attribute.Remove();
                     }
                 }
             }
@@ -301,16 +301,16 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // getter parses back.
             if (_lastpasswordchangedateNullable != null)
             {
-                var __attribute = _element.Attribute("LastPasswordChangeDate");
+                var attribute = _element.Attribute("LastPasswordChangeDate");
                 var _value = _lastpasswordchangedateNullable.Value;
-                if (__attribute == null)
+                if (attribute == null)
                 {
-                    __attribute = new XAttribute("LastPasswordChangeDate", _lastpasswordchangedateNullable.Value);
-                    _element.Add(__attribute);
+                    attribute = new XAttribute("LastPasswordChangeDate", _lastpasswordchangedateNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    __attribute.SetValue(_lastpasswordchangedateNullable.Value);
+                    attribute.SetValue(_lastpasswordchangedateNullable.Value);
                 }
             }
         }

@@ -1111,10 +1111,7 @@ namespace CompositeGenerated.DataWrappers
 		/// </summary>
 		private Layout.Navigation.TopLink _wrappedData;
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _pageNullable;
-		/// <summary>
-		/// Backs Position; the trailing underscore is part of the name and has no other meaning.
-		/// </summary>
-		private Composite.Core.Types.ExtendedNullable<System.Int32> _position_Nullable;
+		private Composite.Core.Types.ExtendedNullable<System.Int32> _positionNullable;
 		private Composite.Core.Types.ExtendedNullable<System.String> _sourceculturenameNullable;
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _idNullable;
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _pageidNullable;
@@ -1135,9 +1132,9 @@ namespace CompositeGenerated.DataWrappers
 			{
 				this._wrappedData.Page = this._pageNullable.Value;
 			}
-			if(this._position_Nullable != null)
+			if(this._positionNullable != null)
 			{
-				this._wrappedData.Position = this._position_Nullable.Value;
+				this._wrappedData.Position = this._positionNullable.Value;
 			}
 			if(this._sourceculturenameNullable != null)
 			{
@@ -1198,13 +1195,13 @@ namespace CompositeGenerated.DataWrappers
 		{
 			get
 			{
-				if(this._position_Nullable != null) return this._position_Nullable.Value;
+				if(this._positionNullable != null) return this._positionNullable.Value;
 				return this._wrappedData.Position;
 			}
 			set
 			{
-				if(this._position_Nullable == null)this._position_Nullable = new Composite.Core.Types.ExtendedNullable<System.Int32>();
-				this._position_Nullable.Value = value;
+				if(this._positionNullable == null)this._positionNullable = new Composite.Core.Types.ExtendedNullable<System.Int32>();
+				this._positionNullable.Value = value;
 			}
 		}
 		

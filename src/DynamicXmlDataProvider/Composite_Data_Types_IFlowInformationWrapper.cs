@@ -29,9 +29,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute _attribute = _element.Attribute("Id");
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)_attribute;
+				XAttribute attribute = _element.Attribute("Id");
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -46,9 +46,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_usernameNullable != null) return _usernameNullable.Value;
-				XAttribute _attribute = _element.Attribute("Username");
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute("Username");
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -63,9 +63,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_consoleidNullable != null) return _consoleidNullable.Value;
-				XAttribute _attribute = _element.Attribute("ConsoleId");
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute("ConsoleId");
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -80,9 +80,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_serializedflowtokenNullable != null) return _serializedflowtokenNullable.Value;
-				XAttribute _attribute = _element.Attribute("SerializedFlowToken");
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute("SerializedFlowToken");
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -97,9 +97,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_serializedentitytokenNullable != null) return _serializedentitytokenNullable.Value;
-				XAttribute _attribute = _element.Attribute("SerializedEntityToken");
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute("SerializedEntityToken");
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -114,9 +114,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_serializedactiontokenNullable != null) return _serializedactiontokenNullable.Value;
-				XAttribute _attribute = _element.Attribute("SerializedActionToken");
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute("SerializedActionToken");
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -131,9 +131,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_timestampNullable != null) return _timestampNullable.Value;
-				XAttribute _attribute = _element.Attribute("TimeStamp");
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'TimeStamp' is missing from the xml file");
-				return (System.DateTime)_attribute;
+				XAttribute attribute = _element.Attribute("TimeStamp");
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'TimeStamp' is missing from the xml file");
+				return (System.DateTime)attribute;
 			}
 			set
 			{
@@ -159,18 +159,18 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// </summary>
 		private void SetAttribute(string name, object value)
 		{
-			XAttribute _attribute = _element.Attribute(name);
+			XAttribute attribute = _element.Attribute(name);
 			if (value == null)
 			{
-				if (_attribute != null) _attribute.Remove();
+				if (attribute != null) attribute.Remove();
 			}
-			else if (_attribute == null)
+			else if (attribute == null)
 			{
 				_element.Add(new XAttribute(name, value));
 			}
 			else
 			{
-				_attribute.SetValue(value);
+				attribute.SetValue(value);
 			}
 		}
 	}

@@ -95,9 +95,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
 			// The id is built only after the attributes are added, because its constructor reads
 			// the Id attribute and throws when it is absent.
-			IData data2 = new Composite_Data_Types_IPageTypeDataFolderTypeLinkWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId(newElement), providerName, typeof(IPageTypeDataFolderTypeLink)));
+			IData resultData = new Composite_Data_Types_IPageTypeDataFolderTypeLinkWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeDataFolderTypeLinkDataId(newElement), providerName, typeof(IPageTypeDataFolderTypeLink)));
 
-			return (T)data2;
+			return (T)resultData;
 		}
 	}
 }

@@ -104,9 +104,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
 			// The id constructor reads the Id attribute added above, so this line must follow the
 			// attribute writes.
-			IData data2 = new Composite_Data_Types_IPageTypeDefaultPageContentWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeDefaultPageContentDataId(newElement), providerName, typeof(IPageTypeDefaultPageContent)));
+			IData resultData = new Composite_Data_Types_IPageTypeDefaultPageContentWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeDefaultPageContentDataId(newElement), providerName, typeof(IPageTypeDefaultPageContent)));
 
-			return (T)data2;
+			return (T)resultData;
 		}
 	}
 }

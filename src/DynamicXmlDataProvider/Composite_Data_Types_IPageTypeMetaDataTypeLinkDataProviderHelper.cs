@@ -100,9 +100,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
 			// The id must be created after the Id attribute exists, because its constructor throws
 			// when the attribute is absent.
-			IData data2 = new Composite_Data_Types_IPageTypeMetaDataTypeLinkWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId(newElement), providerName, typeof(IPageTypeMetaDataTypeLink)));
+			IData resultData = new Composite_Data_Types_IPageTypeMetaDataTypeLinkWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeMetaDataTypeLinkDataId(newElement), providerName, typeof(IPageTypeMetaDataTypeLink)));
 
-			return (T)data2;
+			return (T)resultData;
 		}
 	}
 }

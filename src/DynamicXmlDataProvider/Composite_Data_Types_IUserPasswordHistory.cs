@@ -265,90 +265,90 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
 			if(_idNullable != null)
 			{
-				XAttribute attribute_Id_Guid_ = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				
-				if(attribute_Id_Guid_ == null)
+				if(attribute == null)
 				{
-					attribute_Id_Guid_ = new XAttribute("Id", _idNullable.Value);
-					_element.Add(attribute_Id_Guid_);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_Id_Guid_.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}
 			}
 			
 			if(_useridNullable != null)
 			{
-				XAttribute attribute_UserId_Guid_ = _element.Attribute("UserId");
+				XAttribute attribute = _element.Attribute("UserId");
 				
-				if(attribute_UserId_Guid_ == null)
+				if(attribute == null)
 				{
-					attribute_UserId_Guid_ = new XAttribute("UserId", _useridNullable.Value);
-					_element.Add(attribute_UserId_Guid_);
+					attribute = new XAttribute("UserId", _useridNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_UserId_Guid_.SetValue(_useridNullable.Value);
+					attribute.SetValue(_useridNullable.Value);
 				}
 			}
 			
 			if(_passwordhashNullable != null)
 			{
-				XAttribute attribute_PasswordHash_String_ = _element.Attribute("PasswordHash");
+				XAttribute attribute = _element.Attribute("PasswordHash");
 				
 				if(_passwordhashNullable.Value != null)
 				{
-					if(attribute_PasswordHash_String_ == null)
+					if(attribute == null)
 					{
-						attribute_PasswordHash_String_ = new XAttribute("PasswordHash", _passwordhashNullable.Value);
-						_element.Add(attribute_PasswordHash_String_);
+						attribute = new XAttribute("PasswordHash", _passwordhashNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_PasswordHash_String_.SetValue(_passwordhashNullable.Value);
+						attribute.SetValue(_passwordhashNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_PasswordHash_String_ != null) attribute_PasswordHash_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_passwordsaltNullable != null)
 			{
-				XAttribute attribute_PasswordSalt_String_ = _element.Attribute("PasswordSalt");
+				XAttribute attribute = _element.Attribute("PasswordSalt");
 				
 				if(_passwordsaltNullable.Value != null)
 				{
-					if(attribute_PasswordSalt_String_ == null)
+					if(attribute == null)
 					{
-						attribute_PasswordSalt_String_ = new XAttribute("PasswordSalt", _passwordsaltNullable.Value);
-						_element.Add(attribute_PasswordSalt_String_);
+						attribute = new XAttribute("PasswordSalt", _passwordsaltNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_PasswordSalt_String_.SetValue(_passwordsaltNullable.Value);
+						attribute.SetValue(_passwordsaltNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_PasswordSalt_String_ != null) attribute_PasswordSalt_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_setdateNullable != null)
 			{
-				XAttribute attribute_SetDate_DateTime_ = _element.Attribute("SetDate");
+				XAttribute attribute = _element.Attribute("SetDate");
 				
-				if(attribute_SetDate_DateTime_ == null)
+				if(attribute == null)
 				{
-					attribute_SetDate_DateTime_ = new XAttribute("SetDate", _setdateNullable.Value);
-					_element.Add(attribute_SetDate_DateTime_);
+					attribute = new XAttribute("SetDate", _setdateNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_SetDate_DateTime_.SetValue(_setdateNullable.Value);
+					attribute.SetValue(_setdateNullable.Value);
 				}
 			}
 		}

@@ -245,198 +245,198 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			{
 				// These literal names must match the static XNames the getters read. Renaming only
 				// one side makes the committed value unreadable.
-				XAttribute attribute_Id_Guid_ = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				
-				if(attribute_Id_Guid_ == null)
+				if(attribute == null)
 				{
 					// XAttribute formats typed values through XmlConvert, for example IsLocked
 					// true is written as "true", so the getter's cast reads it back.
-					attribute_Id_Guid_ = new XAttribute("Id", _idNullable.Value);
-					_element.Add(attribute_Id_Guid_);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_Id_Guid_.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}
 			}
 			
 			if(_usernameNullable != null)
 			{
-				XAttribute attribute_Username_String_ = _element.Attribute("Username");
+				XAttribute attribute = _element.Attribute("Username");
 				
 				// A null string removes the attribute rather than writing an empty one, so the
 				// getter's missing-attribute path returns null again.
 				if(_usernameNullable.Value != null)
 				{
-					if(attribute_Username_String_ == null)
+					if(attribute == null)
 					{
-						attribute_Username_String_ = new XAttribute("Username", _usernameNullable.Value);
-						_element.Add(attribute_Username_String_);
+						attribute = new XAttribute("Username", _usernameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_Username_String_.SetValue(_usernameNullable.Value);
+						attribute.SetValue(_usernameNullable.Value);
 					}
 				}
 				else
 				{
 					// Setting null on an attribute that is already absent does nothing.
-					if(attribute_Username_String_ != null) attribute_Username_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_nameNullable != null)
 			{
-				XAttribute attribute_Name_String_ = _element.Attribute("Name");
+				XAttribute attribute = _element.Attribute("Name");
 				
 				if(_nameNullable.Value != null)
 				{
-					if(attribute_Name_String_ == null)
+					if(attribute == null)
 					{
-						attribute_Name_String_ = new XAttribute("Name", _nameNullable.Value);
-						_element.Add(attribute_Name_String_);
+						attribute = new XAttribute("Name", _nameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_Name_String_.SetValue(_nameNullable.Value);
+						attribute.SetValue(_nameNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_Name_String_ != null) attribute_Name_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_emailNullable != null)
 			{
-				XAttribute attribute_Email_String_ = _element.Attribute("Email");
+				XAttribute attribute = _element.Attribute("Email");
 				
 				if(_emailNullable.Value != null)
 				{
-					if(attribute_Email_String_ == null)
+					if(attribute == null)
 					{
-						attribute_Email_String_ = new XAttribute("Email", _emailNullable.Value);
-						_element.Add(attribute_Email_String_);
+						attribute = new XAttribute("Email", _emailNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_Email_String_.SetValue(_emailNullable.Value);
+						attribute.SetValue(_emailNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_Email_String_ != null) attribute_Email_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_groupNullable != null)
 			{
-				XAttribute attribute_Group_String_ = _element.Attribute("Group");
+				XAttribute attribute = _element.Attribute("Group");
 				
 				if(_groupNullable.Value != null)
 				{
-					if(attribute_Group_String_ == null)
+					if(attribute == null)
 					{
-						attribute_Group_String_ = new XAttribute("Group", _groupNullable.Value);
-						_element.Add(attribute_Group_String_);
+						attribute = new XAttribute("Group", _groupNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_Group_String_.SetValue(_groupNullable.Value);
+						attribute.SetValue(_groupNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_Group_String_ != null) attribute_Group_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_islockedNullable != null)
 			{
-				XAttribute attribute_IsLocked_Boolean_ = _element.Attribute("IsLocked");
+				XAttribute attribute = _element.Attribute("IsLocked");
 				
-				if(attribute_IsLocked_Boolean_ == null)
+				if(attribute == null)
 				{
-					attribute_IsLocked_Boolean_ = new XAttribute("IsLocked", _islockedNullable.Value);
-					_element.Add(attribute_IsLocked_Boolean_);
+					attribute = new XAttribute("IsLocked", _islockedNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_IsLocked_Boolean_.SetValue(_islockedNullable.Value);
+					attribute.SetValue(_islockedNullable.Value);
 				}
 			}
 			
 			if(_lockoutreasonNullable != null)
 			{
-				XAttribute attribute_LockoutReason_Int32_ = _element.Attribute("LockoutReason");
+				XAttribute attribute = _element.Attribute("LockoutReason");
 				
-				if(attribute_LockoutReason_Int32_ == null)
+				if(attribute == null)
 				{
-					attribute_LockoutReason_Int32_ = new XAttribute("LockoutReason", _lockoutreasonNullable.Value);
-					_element.Add(attribute_LockoutReason_Int32_);
+					attribute = new XAttribute("LockoutReason", _lockoutreasonNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_LockoutReason_Int32_.SetValue(_lockoutreasonNullable.Value);
+					attribute.SetValue(_lockoutreasonNullable.Value);
 				}
 			}
 			
 			if(_encryptedpasswordNullable != null)
 			{
-				XAttribute attribute_EncryptedPassword_String_ = _element.Attribute("EncryptedPassword");
+				XAttribute attribute = _element.Attribute("EncryptedPassword");
 				
 				if(_encryptedpasswordNullable.Value != null)
 				{
-					if(attribute_EncryptedPassword_String_ == null)
+					if(attribute == null)
 					{
-						attribute_EncryptedPassword_String_ = new XAttribute("EncryptedPassword", _encryptedpasswordNullable.Value);
-						_element.Add(attribute_EncryptedPassword_String_);
+						attribute = new XAttribute("EncryptedPassword", _encryptedpasswordNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_EncryptedPassword_String_.SetValue(_encryptedpasswordNullable.Value);
+						attribute.SetValue(_encryptedpasswordNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_EncryptedPassword_String_ != null) attribute_EncryptedPassword_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_passwordhashsaltNullable != null)
 			{
-				XAttribute attribute_PasswordHashSalt_String_ = _element.Attribute("PasswordHashSalt");
+				XAttribute attribute = _element.Attribute("PasswordHashSalt");
 				
 				if(_passwordhashsaltNullable.Value != null)
 				{
-					if(attribute_PasswordHashSalt_String_ == null)
+					if(attribute == null)
 					{
-						attribute_PasswordHashSalt_String_ = new XAttribute("PasswordHashSalt", _passwordhashsaltNullable.Value);
-						_element.Add(attribute_PasswordHashSalt_String_);
+						attribute = new XAttribute("PasswordHashSalt", _passwordhashsaltNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						attribute_PasswordHashSalt_String_.SetValue(_passwordhashsaltNullable.Value);
+						attribute.SetValue(_passwordhashsaltNullable.Value);
 					}
 				}
 				else
 				{
-					if(attribute_PasswordHashSalt_String_ != null) attribute_PasswordHashSalt_String_.Remove();
+					if(attribute != null) attribute.Remove();
 				}
 			}
 			
 			if(_lastpasswordchangedateNullable != null)
 			{
-				XAttribute attribute_LastPasswordChangeDate_DateTime_ = _element.Attribute("LastPasswordChangeDate");
+				XAttribute attribute = _element.Attribute("LastPasswordChangeDate");
 				
-				if(attribute_LastPasswordChangeDate_DateTime_ == null)
+				if(attribute == null)
 				{
-					attribute_LastPasswordChangeDate_DateTime_ = new XAttribute("LastPasswordChangeDate", _lastpasswordchangedateNullable.Value);
-					_element.Add(attribute_LastPasswordChangeDate_DateTime_);
+					attribute = new XAttribute("LastPasswordChangeDate", _lastpasswordchangedateNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					attribute_LastPasswordChangeDate_DateTime_.SetValue(_lastpasswordchangedateNullable.Value);
+					attribute.SetValue(_lastpasswordchangedateNullable.Value);
 				}
 			}
 		}

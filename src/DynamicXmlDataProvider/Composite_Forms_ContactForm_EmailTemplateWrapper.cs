@@ -49,11 +49,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				// A non-null holder means the setter has run, even with null, so the staged value
 				// takes precedence over the attribute.
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute xa = _element.Attribute(_idXName);
+				XAttribute attribute = _element.Attribute(_idXName);
 				// Id is required and throws when absent; Title, Subject and Template return null
 				// instead.
-				if (xa == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)xa;
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -70,9 +70,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_titleNullable != null) return _titleNullable.Value;
-				XAttribute xa = _element.Attribute(_titleXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_titleXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -89,9 +89,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_subjectNullable != null) return _subjectNullable.Value;
-				XAttribute xa = _element.Attribute(_subjectXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_subjectXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -108,9 +108,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_templateNullable != null) return _templateNullable.Value;
-				XAttribute xa = _element.Attribute(_templateXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_templateXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -134,81 +134,81 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 			if (_idNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid value = _idNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
-					xa = new XAttribute("Id", _idNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}				
 			}
 
 			if (_titleNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Title");
+				XAttribute attribute = _element.Attribute("Title");
 				// A staged null deletes the attribute instead of writing empty text, so the
 				// property reads back as null.
 				if (_titleNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("Title", _titleNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("Title", _titleNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_titleNullable.Value);
+						attribute.SetValue(_titleNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 
 			if (_subjectNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Subject");
+				XAttribute attribute = _element.Attribute("Subject");
 				if (_subjectNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("Subject", _subjectNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("Subject", _subjectNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_subjectNullable.Value);
+						attribute.SetValue(_subjectNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 
 			if (_templateNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Template");
+				XAttribute attribute = _element.Attribute("Template");
 				if (_templateNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("Template", _templateNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("Template", _templateNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_templateNullable.Value);
+						attribute.SetValue(_templateNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 		}

@@ -50,11 +50,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				// A non-null holder means the setter has run, even if it stored null, so the
 				// staged value takes precedence over the attribute.
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute xa = _element.Attribute(_idXName);
+				XAttribute attribute = _element.Attribute(_idXName);
 				// Id is required: a missing attribute throws here, while the string properties
 				// return null instead.
-				if (xa == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)xa;
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -71,9 +71,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_titleNullable != null) return _titleNullable.Value;
-				XAttribute xa = _element.Attribute(_titleXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_titleXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -90,9 +90,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_contentNullable != null) return _contentNullable.Value;
-				XAttribute xa = _element.Attribute(_contentXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_contentXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -109,9 +109,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_publicationstatusNullable != null) return _publicationstatusNullable.Value;
-				XAttribute xa = _element.Attribute(_publicationstatusXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_publicationstatusXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -136,81 +136,81 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 			if (_idNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid value = _idNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
-					xa = new XAttribute("Id", _idNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}				
 			}
 
 			if (_titleNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Title");
+				XAttribute attribute = _element.Attribute("Title");
 				// A staged null removes the attribute rather than writing empty text, so it reads
 				// back as null.
 				if (_titleNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("Title", _titleNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("Title", _titleNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_titleNullable.Value);
+						attribute.SetValue(_titleNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 
 			if (_contentNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Content");
+				XAttribute attribute = _element.Attribute("Content");
 				if (_contentNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("Content", _contentNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("Content", _contentNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_contentNullable.Value);
+						attribute.SetValue(_contentNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 
 			if (_publicationstatusNullable != null)
 			{
-				XAttribute xa = _element.Attribute("PublicationStatus");
+				XAttribute attribute = _element.Attribute("PublicationStatus");
 				if (_publicationstatusNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("PublicationStatus", _publicationstatusNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("PublicationStatus", _publicationstatusNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_publicationstatusNullable.Value);
+						attribute.SetValue(_publicationstatusNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 		}

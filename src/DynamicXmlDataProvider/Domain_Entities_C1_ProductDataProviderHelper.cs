@@ -49,12 +49,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// <exclude />
 		public override T CreateNewElement<T>(Composite.Data.IData data, out System.Xml.Linq.XElement newElement, string elementName, string providerName)
 		{
-			global::Domain.Entities.C1.Product data2;
+			global::Domain.Entities.C1.Product castedData;
     			try
     			{
         			// A failed cast is rethrown as ArgumentException naming both types, with the
         			// original exception kept as the inner one.
-        			data2 = (global::Domain.Entities.C1.Product)data;
+        			castedData = (global::Domain.Entities.C1.Product)data;
     			}
     			catch(System.Exception ex)
     			{
@@ -63,10 +63,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
     			newElement = new System.Xml.Linq.XElement(elementName);
 			// Id is always written; null Name, Description or Price are left out as attributes,
 			// and the wrapper reads them back as null.
-			newElement.Add(new System.Xml.Linq.XAttribute("Id", data2.Id));
-			if (data2.Name != null) newElement.Add(new System.Xml.Linq.XAttribute("Name", data2.Name));
-			if (data2.Description != null) newElement.Add(new System.Xml.Linq.XAttribute("Description", data2.Description));
-			if (data2.Price != null) newElement.Add(new System.Xml.Linq.XAttribute("Price", data2.Price));
+			newElement.Add(new System.Xml.Linq.XAttribute("Id", castedData.Id));
+			if (castedData.Name != null) newElement.Add(new System.Xml.Linq.XAttribute("Name", castedData.Name));
+			if (castedData.Description != null) newElement.Add(new System.Xml.Linq.XAttribute("Description", castedData.Description));
+			if (castedData.Price != null) newElement.Add(new System.Xml.Linq.XAttribute("Price", castedData.Price));
 			// The new element becomes both the record's backing store and the source of its key,
 			// so the key comes from the Id just written.
 			Composite.Data.IData wrapper = new Domain_Entities_C1_ProductWrapper(newElement, new Composite.Data.DataSourceId(new Domain_Entities_C1_ProductDataId(newElement), providerName, typeof(global::Domain.Entities.C1.Product)));

@@ -91,8 +91,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
             }
             // The wrapper and the out parameter refer to the same XML node, so attribute changes
             // made through one are seen by the other.
-            IData data2 = new Composite_Data_Types_ICustomFunctionCallEditorMappingWrapper(newElement, new DataSourceId(new Composite_Data_Types_ICustomFunctionCallEditorMappingDataId(newElement), providerName, typeof(ICustomFunctionCallEditorMapping)));
-            return ((T)(data2));
+            IData resultData = new Composite_Data_Types_ICustomFunctionCallEditorMappingWrapper(newElement, new DataSourceId(new Composite_Data_Types_ICustomFunctionCallEditorMappingDataId(newElement), providerName, typeof(ICustomFunctionCallEditorMapping)));
+            return ((T)(resultData));
         }
     }
     
@@ -307,53 +307,53 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
                 }
             }
             if ((this._customeditorpathNullable != null)) {
-                XAttribute attribute2 = this._element.Attribute("CustomEditorPath");
+                XAttribute attribute = this._element.Attribute("CustomEditorPath");
                 if ((this._customeditorpathNullable.Value != null)) {
-                    if ((attribute2 == null)) {
-                        attribute2 = new XAttribute("CustomEditorPath", this._customeditorpathNullable.Value);
-                        this._element.Add(attribute2);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("CustomEditorPath", this._customeditorpathNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute2.SetValue(this._customeditorpathNullable.Value);
+                        attribute.SetValue(this._customeditorpathNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute2 != null)) {
-                        attribute2.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }
             if ((this._widthNullable != null)) {
-                XAttribute attribute3 = this._element.Attribute("Width");
+                XAttribute attribute = this._element.Attribute("Width");
                 if ((this._widthNullable.Value != null)) {
-                    if ((attribute3 == null)) {
-                        attribute3 = new XAttribute("Width", this._widthNullable.Value);
-                        this._element.Add(attribute3);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("Width", this._widthNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute3.SetValue(this._widthNullable.Value);
+                        attribute.SetValue(this._widthNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute3 != null)) {
-                        attribute3.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }
             if ((this._heightNullable != null)) {
-                XAttribute attribute4 = this._element.Attribute("Height");
+                XAttribute attribute = this._element.Attribute("Height");
                 if ((this._heightNullable.Value != null)) {
-                    if ((attribute4 == null)) {
-                        attribute4 = new XAttribute("Height", this._heightNullable.Value);
-                        this._element.Add(attribute4);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("Height", this._heightNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute4.SetValue(this._heightNullable.Value);
+                        attribute.SetValue(this._heightNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute4 != null)) {
-                        attribute4.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }

@@ -90,8 +90,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
             }
             // The key, the provider name and the interface type travel together in the
             // DataSourceId. The wrapper and the out parameter share the same element.
-            IData data2 = new Composite_Data_Types_IDataItemTreeAttachmentPointWrapper(newElement, new DataSourceId(new Composite_Data_Types_IDataItemTreeAttachmentPointDataId(newElement), providerName, typeof(IDataItemTreeAttachmentPoint)));
-            return ((T)(data2));
+            IData resultData = new Composite_Data_Types_IDataItemTreeAttachmentPointWrapper(newElement, new DataSourceId(new Composite_Data_Types_IDataItemTreeAttachmentPointDataId(newElement), providerName, typeof(IDataItemTreeAttachmentPoint)));
+            return ((T)(resultData));
         }
     }
     
@@ -328,70 +328,70 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
             // An assigned null deletes the attribute, so a wrapper without a pending value reads
             // null for it afterwards.
             if ((this._treeidNullable != null)) {
-                XAttribute attribute2 = this._element.Attribute("TreeId");
+                XAttribute attribute = this._element.Attribute("TreeId");
                 if ((this._treeidNullable.Value != null)) {
-                    if ((attribute2 == null)) {
-                        attribute2 = new XAttribute("TreeId", this._treeidNullable.Value);
-                        this._element.Add(attribute2);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("TreeId", this._treeidNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute2.SetValue(this._treeidNullable.Value);
+                        attribute.SetValue(this._treeidNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute2 != null)) {
-                        attribute2.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }
             if ((this._positionNullable != null)) {
-                XAttribute attribute3 = this._element.Attribute("Position");
+                XAttribute attribute = this._element.Attribute("Position");
                 if ((this._positionNullable.Value != null)) {
-                    if ((attribute3 == null)) {
-                        attribute3 = new XAttribute("Position", this._positionNullable.Value);
-                        this._element.Add(attribute3);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("Position", this._positionNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute3.SetValue(this._positionNullable.Value);
+                        attribute.SetValue(this._positionNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute3 != null)) {
-                        attribute3.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }
             if ((this._interfacetypeNullable != null)) {
-                XAttribute attribute4 = this._element.Attribute("InterfaceType");
+                XAttribute attribute = this._element.Attribute("InterfaceType");
                 if ((this._interfacetypeNullable.Value != null)) {
-                    if ((attribute4 == null)) {
-                        attribute4 = new XAttribute("InterfaceType", this._interfacetypeNullable.Value);
-                        this._element.Add(attribute4);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("InterfaceType", this._interfacetypeNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute4.SetValue(this._interfacetypeNullable.Value);
+                        attribute.SetValue(this._interfacetypeNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute4 != null)) {
-                        attribute4.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }
             if ((this._keyvalueNullable != null)) {
-                XAttribute attribute5 = this._element.Attribute("KeyValue");
+                XAttribute attribute = this._element.Attribute("KeyValue");
                 if ((this._keyvalueNullable.Value != null)) {
-                    if ((attribute5 == null)) {
-                        attribute5 = new XAttribute("KeyValue", this._keyvalueNullable.Value);
-                        this._element.Add(attribute5);
+                    if ((attribute == null)) {
+                        attribute = new XAttribute("KeyValue", this._keyvalueNullable.Value);
+                        this._element.Add(attribute);
                     }
                     else {
-                        attribute5.SetValue(this._keyvalueNullable.Value);
+                        attribute.SetValue(this._keyvalueNullable.Value);
                     }
                 }
                 else {
-                    if ((attribute5 != null)) {
-                        attribute5.Remove();
+                    if ((attribute != null)) {
+                        attribute.Remove();
                     }
                 }
             }

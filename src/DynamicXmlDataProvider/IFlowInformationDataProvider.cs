@@ -82,8 +82,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
             }
             // LINQ to XML writes the DateTime in its round-trip XML date format.
             newElement.Add(new XAttribute("TimeStamp", typedData.TimeStamp));
-            IData data2 = new Composite_Data_Types_IFlowInformationWrapper(newElement, new DataSourceId(new Composite_Data_Types_IFlowInformationDataId(newElement), providerName, typeof(IFlowInformation)));
-            return ((T)(data2));
+            IData resultData = new Composite_Data_Types_IFlowInformationWrapper(newElement, new DataSourceId(new Composite_Data_Types_IFlowInformationDataId(newElement), providerName, typeof(IFlowInformation)));
+            return ((T)(resultData));
         }
     }
     

@@ -25,9 +25,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute _attribute = _element.Attribute(_idXName);
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)_attribute;
+				XAttribute attribute = _element.Attribute(_idXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -40,9 +40,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_usernameNullable != null) return _usernameNullable.Value;
-				XAttribute _attribute = _element.Attribute(_usernameXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_usernameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -55,9 +55,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_culturenameNullable != null) return _culturenameNullable.Value;
-				XAttribute _attribute = _element.Attribute(_culturenameXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_culturenameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -70,58 +70,58 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if (_idNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid _value = _idNullable.Value;
-				if (_attribute == null)
+				if (attribute == null)
 				{
-					_attribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_attribute);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					_attribute.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}
 			}
 			if (_usernameNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Username");
+				XAttribute attribute = _element.Attribute("Username");
 				System.String _value = _usernameNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("Username", _usernameNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("Username", _usernameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_usernameNullable.Value);
+						attribute.SetValue(_usernameNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 			if (_culturenameNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("CultureName");
+				XAttribute attribute = _element.Attribute("CultureName");
 				System.String _value = _culturenameNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("CultureName", _culturenameNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("CultureName", _culturenameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_culturenameNullable.Value);
+						attribute.SetValue(_culturenameNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 		}
@@ -195,9 +195,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute _attribute = _element.Attribute(_idXName);
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)_attribute;
+				XAttribute attribute = _element.Attribute(_idXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -210,9 +210,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_usernameNullable != null) return _usernameNullable.Value;
-				XAttribute _attribute = _element.Attribute(_usernameXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_usernameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -225,9 +225,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_serializedentitytokenNullable != null) return _serializedentitytokenNullable.Value;
-				XAttribute _attribute = _element.Attribute(_serializedentitytokenXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_serializedentitytokenXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -240,58 +240,58 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if (_idNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid _value = _idNullable.Value;
-				if (_attribute == null)
+				if (attribute == null)
 				{
-					_attribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_attribute);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					_attribute.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}
 			}
 			if (_usernameNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Username");
+				XAttribute attribute = _element.Attribute("Username");
 				System.String _value = _usernameNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("Username", _usernameNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("Username", _usernameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_usernameNullable.Value);
+						attribute.SetValue(_usernameNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 			if (_serializedentitytokenNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("SerializedEntityToken");
+				XAttribute attribute = _element.Attribute("SerializedEntityToken");
 				System.String _value = _serializedentitytokenNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("SerializedEntityToken", _serializedentitytokenNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("SerializedEntityToken", _serializedentitytokenNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_serializedentitytokenNullable.Value);
+						attribute.SetValue(_serializedentitytokenNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 		}
@@ -363,12 +363,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public Composite_Data_Types_IUserConsoleInformationDataId() { }
 		public Composite_Data_Types_IUserConsoleInformationDataId(System.Xml.Linq.XElement element)
 		{
-			XAttribute _attribute = element.Attribute(_IdXName);
-			if (_attribute == null)
+			XAttribute attribute = element.Attribute(_IdXName);
+			if (attribute == null)
 			{
 				throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
 			}
-			_propertyId = (System.Guid)_attribute;
+			_propertyId = (System.Guid)attribute;
 		}
 		public Guid Id
 		{
@@ -408,9 +408,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute _attribute = _element.Attribute(_idXName);
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)_attribute;
+				XAttribute attribute = _element.Attribute(_idXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -423,9 +423,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_usernameNullable != null) return _usernameNullable.Value;
-				XAttribute _attribute = _element.Attribute(_usernameXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_usernameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -438,9 +438,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_consoleidNullable != null) return _consoleidNullable.Value;
-				XAttribute _attribute = _element.Attribute(_consoleidXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_consoleidXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -453,9 +453,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_timestampNullable != null) return _timestampNullable.Value;
-				XAttribute _attribute = _element.Attribute(_timestampXName);
-				if (_attribute == null) throw new InvalidOperationException("The element attribute 'TimeStamp' is missing from the xml file");
-				return (System.DateTime)_attribute;
+				XAttribute attribute = _element.Attribute(_timestampXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'TimeStamp' is missing from the xml file");
+				return (System.DateTime)attribute;
 			}
 			set
 			{
@@ -468,72 +468,72 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if (_idNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid _value = _idNullable.Value;
-				if (_attribute == null)
+				if (attribute == null)
 				{
-					_attribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_attribute);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					_attribute.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}
 			}
 			if (_usernameNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Username");
+				XAttribute attribute = _element.Attribute("Username");
 				System.String _value = _usernameNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("Username", _usernameNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("Username", _usernameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_usernameNullable.Value);
+						attribute.SetValue(_usernameNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 			if (_consoleidNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("ConsoleId");
+				XAttribute attribute = _element.Attribute("ConsoleId");
 				System.String _value = _consoleidNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("ConsoleId", _consoleidNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("ConsoleId", _consoleidNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_consoleidNullable.Value);
+						attribute.SetValue(_consoleidNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 			if (_timestampNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("TimeStamp");
+				XAttribute attribute = _element.Attribute("TimeStamp");
 				System.DateTime _value = _timestampNullable.Value;
-				if (_attribute == null)
+				if (attribute == null)
 				{
-					_attribute = new XAttribute("TimeStamp", _timestampNullable.Value);
-					_element.Add(_attribute);
+					attribute = new XAttribute("TimeStamp", _timestampNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					_attribute.SetValue(_timestampNullable.Value);
+					attribute.SetValue(_timestampNullable.Value);
 				}
 			}
 		}
@@ -564,10 +564,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public Composite_Data_Types_IUserDeveloperSettingsDataId(System.Xml.Linq.XElement element)
 		{
 			_propertyUsername = null;
-			XAttribute _attribute = element.Attribute(_UsernameXName);
-			if (_attribute != null)
+			XAttribute attribute = element.Attribute(_UsernameXName);
+			if (attribute != null)
 			{
-				_propertyUsername = (System.String)_attribute;
+				_propertyUsername = (System.String)attribute;
 			}
 			else
 			{
@@ -612,9 +612,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_usernameNullable != null) return _usernameNullable.Value;
-				XAttribute _attribute = _element.Attribute(_usernameXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_usernameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -627,9 +627,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_lastspecifiednamespaceNullable != null) return _lastspecifiednamespaceNullable.Value;
-				XAttribute _attribute = _element.Attribute(_lastspecifiednamespaceXName);
-				if (_attribute == null) return null;
-				return (System.String)_attribute;
+				XAttribute attribute = _element.Attribute(_lastspecifiednamespaceXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -642,44 +642,44 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if (_usernameNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("Username");
+				XAttribute attribute = _element.Attribute("Username");
 				System.String _value = _usernameNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("Username", _usernameNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("Username", _usernameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_usernameNullable.Value);
+						attribute.SetValue(_usernameNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 			if (_lastspecifiednamespaceNullable != null)
 			{
-				XAttribute _attribute = _element.Attribute("LastSpecifiedNamespace");
+				XAttribute attribute = _element.Attribute("LastSpecifiedNamespace");
 				System.String _value = _lastspecifiednamespaceNullable.Value;
 				if (_value != null)
 				{
-					if (_attribute == null)
+					if (attribute == null)
 					{
-						_attribute = new XAttribute("LastSpecifiedNamespace", _lastspecifiednamespaceNullable.Value);
-						_element.Add(_attribute);
+						attribute = new XAttribute("LastSpecifiedNamespace", _lastspecifiednamespaceNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						_attribute.SetValue(_lastspecifiednamespaceNullable.Value);
+						attribute.SetValue(_lastspecifiednamespaceNullable.Value);
 					}
 				}
 				else
 				{
-					if (_attribute != null) _attribute.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 		}

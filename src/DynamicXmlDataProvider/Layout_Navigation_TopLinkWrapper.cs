@@ -52,11 +52,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				// A non-null holder means the setter has run, so the staged value takes precedence
 				// over the attribute.
 				if (_pageNullable != null) return _pageNullable.Value;
-				XAttribute xa = _element.Attribute(_pageXName);
+				XAttribute attribute = _element.Attribute(_pageXName);
 				// Page, Position, Id and PageId are required and throw when absent. Only
 				// SourceCultureName may be missing, and it reads as null.
-				if (xa == null) throw new InvalidOperationException("The element attribute 'Page' is missing from the xml file");
-				return (System.Guid)xa;
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Page' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -73,11 +73,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_positionNullable != null) return _positionNullable.Value;
-				XAttribute xa = _element.Attribute(_positionXName);
-				if (xa == null) throw new InvalidOperationException("The element attribute 'Position' is missing from the xml file");
+				XAttribute attribute = _element.Attribute(_positionXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Position' is missing from the xml file");
 				// The Int32 conversion parses the attribute text: non-numeric text throws
 				// FormatException, and a value beyond Int32 range throws OverflowException.
-				return (System.Int32)xa;
+				return (System.Int32)attribute;
 			}
 			set
 			{
@@ -94,9 +94,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_sourceculturenameNullable != null) return _sourceculturenameNullable.Value;
-				XAttribute xa = _element.Attribute(_sourceculturenameXName);
-				if (xa == null) return null;
-				return (System.String)xa;
+				XAttribute attribute = _element.Attribute(_sourceculturenameXName);
+				if (attribute == null) return null;
+				return (System.String)attribute;
 			}
 			set
 			{
@@ -113,9 +113,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_idNullable != null) return _idNullable.Value;
-				XAttribute xa = _element.Attribute(_idXName);
-				if (xa == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
-				return (System.Guid)xa;
+				XAttribute attribute = _element.Attribute(_idXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -132,9 +132,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			get
 			{
 				if (_pageidNullable != null) return _pageidNullable.Value;
-				XAttribute xa = _element.Attribute(_pageidXName);
-				if (xa == null) throw new InvalidOperationException("The element attribute 'PageId' is missing from the xml file");
-				return (System.Guid)xa;
+				XAttribute attribute = _element.Attribute(_pageidXName);
+				if (attribute == null) throw new InvalidOperationException("The element attribute 'PageId' is missing from the xml file");
+				return (System.Guid)attribute;
 			}
 			set
 			{
@@ -158,86 +158,86 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
 			if (_pageNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Page");
+				XAttribute attribute = _element.Attribute("Page");
 				System.Guid value = _pageNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
 					// Value-type properties have no null case, so a staged value is always
 					// written, adding the attribute when the target lacks it.
-					xa = new XAttribute("Page", _pageNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("Page", _pageNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_pageNullable.Value);
+					attribute.SetValue(_pageNullable.Value);
 				}				
 			}
 
 			if (_positionNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Position");
+				XAttribute attribute = _element.Attribute("Position");
 				System.Int32 value = _positionNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
-					xa = new XAttribute("Position", _positionNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("Position", _positionNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_positionNullable.Value);
+					attribute.SetValue(_positionNullable.Value);
 				}				
 			}
 
 			if (_sourceculturenameNullable != null)
 			{
-				XAttribute xa = _element.Attribute("SourceCultureName");
+				XAttribute attribute = _element.Attribute("SourceCultureName");
 				// A staged null culture removes the attribute instead of writing empty text, so it
 				// reads back as null.
 				if (_sourceculturenameNullable.Value != null)
 				{
-					if (xa == null)
+					if (attribute == null)
 					{
-						xa = new XAttribute("SourceCultureName", _sourceculturenameNullable.Value);
-						_element.Add(xa);
+						attribute = new XAttribute("SourceCultureName", _sourceculturenameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						xa.SetValue(_sourceculturenameNullable.Value);
+						attribute.SetValue(_sourceculturenameNullable.Value);
 					}
 				}
 				else
 				{
-					if (xa != null) xa.Remove();
+					if (attribute != null) attribute.Remove();
 				}
 			}
 
 			if (_idNullable != null)
 			{
-				XAttribute xa = _element.Attribute("Id");
+				XAttribute attribute = _element.Attribute("Id");
 				System.Guid value = _idNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
-					xa = new XAttribute("Id", _idNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_idNullable.Value);
+					attribute.SetValue(_idNullable.Value);
 				}				
 			}
 
 			if (_pageidNullable != null)
 			{
-				XAttribute xa = _element.Attribute("PageId");
+				XAttribute attribute = _element.Attribute("PageId");
 				System.Guid value = _pageidNullable.Value;
-				if (xa == null)
+				if (attribute == null)
 				{
-					xa = new XAttribute("PageId", _pageidNullable.Value);
-					_element.Add(xa);
+					attribute = new XAttribute("PageId", _pageidNullable.Value);
+					_element.Add(attribute);
 				}
 				else
 				{
-					xa.SetValue(_pageidNullable.Value);
+					attribute.SetValue(_pageidNullable.Value);
 				}				
 			}
 		}

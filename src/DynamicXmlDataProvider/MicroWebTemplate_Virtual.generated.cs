@@ -169,45 +169,45 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             {
                 // A missing attribute is appended as a new one. An existing one is updated in
                 // place, which keeps its position among the element's other attributes.
-                XAttribute acessAttribute = _element.Attribute("Id");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
 
 
             if (_parentidNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("ParentId");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("ParentId");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("ParentId", _parentidNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("ParentId", _parentidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_parentidNullable.Value);
+                    attribute.SetValue(_parentidNullable.Value);
                 }
             }
 
 
             if (_localorderingNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("LocalOrdering");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("LocalOrdering");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("LocalOrdering", _localorderingNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("LocalOrdering", _localorderingNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_localorderingNullable.Value);
+                    attribute.SetValue(_localorderingNullable.Value);
                 }
             }
         }
@@ -504,43 +504,43 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
             if (_idNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Id");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
 
 
             if (_titleNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Title");
+                XAttribute attribute = _element.Attribute("Title");
                 
 				// A held null means the attribute is removed. XAttribute cannot carry null, so it
 				// is deleted instead of set.
 				if(_titleNullable.Value != null)
 				{
-					if(acessAttribute == null)
+					if(attribute == null)
 					{
-						acessAttribute = new XAttribute("Title", _titleNullable.Value);
-						_element.Add(acessAttribute);
+						attribute = new XAttribute("Title", _titleNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						acessAttribute.SetValue(_titleNullable.Value);
+						attribute.SetValue(_titleNullable.Value);
 					}
 				}
 				else
 				{
 					// Nothing is done if the attribute is already absent.
-					if(acessAttribute != null)
+					if(attribute != null)
 					{
-						acessAttribute.Remove();
+						attribute.Remove();
 					}
 				}
             }
@@ -550,25 +550,25 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // attribute.
             if (_pagetemplatefilepathNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("PageTemplateFilePath");
+                XAttribute attribute = _element.Attribute("PageTemplateFilePath");
                 
 				if(_pagetemplatefilepathNullable.Value != null)
 				{
-					if(acessAttribute == null)
+					if(attribute == null)
 					{
-						acessAttribute = new XAttribute("PageTemplateFilePath", _pagetemplatefilepathNullable.Value);
-						_element.Add(acessAttribute);
+						attribute = new XAttribute("PageTemplateFilePath", _pagetemplatefilepathNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						acessAttribute.SetValue(_pagetemplatefilepathNullable.Value);
+						attribute.SetValue(_pagetemplatefilepathNullable.Value);
 					}
 				}
 				else
 				{
-					if(acessAttribute != null)
+					if(attribute != null)
 					{
-						acessAttribute.Remove();
+						attribute.Remove();
 					}
 				}
             }
@@ -986,40 +986,40 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			
             if (_idNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Id");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
                 }
             }
 
 
             if (_nameNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Name");
+                XAttribute attribute = _element.Attribute("Name");
                 
 				if(_nameNullable.Value != null)
 				{
-					if(acessAttribute == null)
+					if(attribute == null)
 					{
-						acessAttribute = new XAttribute("Name", _nameNullable.Value);
-						_element.Add(acessAttribute);
+						attribute = new XAttribute("Name", _nameNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						acessAttribute.SetValue(_nameNullable.Value);
+						attribute.SetValue(_nameNullable.Value);
 					}
 				}
 				else
 				{
-					if(acessAttribute != null)
+					if(attribute != null)
 					{
-						acessAttribute.Remove();
+						attribute.Remove();
 					}
 				}
             }
@@ -1027,25 +1027,25 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
             if (_descriptionNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Description");
+                XAttribute attribute = _element.Attribute("Description");
                 
 				if(_descriptionNullable.Value != null)
 				{
-					if(acessAttribute == null)
+					if(attribute == null)
 					{
-						acessAttribute = new XAttribute("Description", _descriptionNullable.Value);
-						_element.Add(acessAttribute);
+						attribute = new XAttribute("Description", _descriptionNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						acessAttribute.SetValue(_descriptionNullable.Value);
+						attribute.SetValue(_descriptionNullable.Value);
 					}
 				}
 				else
 				{
-					if(acessAttribute != null)
+					if(attribute != null)
 					{
-						acessAttribute.Remove();
+						attribute.Remove();
 					}
 				}
             }
@@ -1054,45 +1054,45 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // Value-typed properties have no remove branch, so a set bool is always written.
             if (_availableNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("Available");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("Available");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("Available", _availableNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("Available", _availableNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_availableNullable.Value);
+                    attribute.SetValue(_availableNullable.Value);
                 }
             }
 
 
             if (_presetmenutitleNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("PresetMenuTitle");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("PresetMenuTitle");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("PresetMenuTitle", _presetmenutitleNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("PresetMenuTitle", _presetmenutitleNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_presetmenutitleNullable.Value);
+                    attribute.SetValue(_presetmenutitleNullable.Value);
                 }
             }
 
 
             if (_defaulttemplateidNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("DefaultTemplateId");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("DefaultTemplateId");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("DefaultTemplateId", _defaulttemplateidNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("DefaultTemplateId", _defaulttemplateidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_defaulttemplateidNullable.Value);
+                    attribute.SetValue(_defaulttemplateidNullable.Value);
                 }
             }
 
@@ -1101,25 +1101,25 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // string keeps it with an empty value.
             if (_homepagerelationNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("HomepageRelation");
+                XAttribute attribute = _element.Attribute("HomepageRelation");
                 
 				if(_homepagerelationNullable.Value != null)
 				{
-					if(acessAttribute == null)
+					if(attribute == null)
 					{
-						acessAttribute = new XAttribute("HomepageRelation", _homepagerelationNullable.Value);
-						_element.Add(acessAttribute);
+						attribute = new XAttribute("HomepageRelation", _homepagerelationNullable.Value);
+						_element.Add(attribute);
 					}
 					else
 					{
-						acessAttribute.SetValue(_homepagerelationNullable.Value);
+						attribute.SetValue(_homepagerelationNullable.Value);
 					}
 				}
 				else
 				{
-					if(acessAttribute != null)
+					if(attribute != null)
 					{
-						acessAttribute.Remove();
+						attribute.Remove();
 					}
 				}
             }
@@ -1128,15 +1128,15 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // DefaultChildPageType is a required Guid, so it is added or updated, never removed.
             if (_defaultchildpagetypeNullable != null)
             {
-                XAttribute acessAttribute = _element.Attribute("DefaultChildPageType");
-                if (acessAttribute == null)
+                XAttribute attribute = _element.Attribute("DefaultChildPageType");
+                if (attribute == null)
                 {
-                    acessAttribute = new XAttribute("DefaultChildPageType", _defaultchildpagetypeNullable.Value);
-                    _element.Add(acessAttribute);
+                    attribute = new XAttribute("DefaultChildPageType", _defaultchildpagetypeNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
                 {
-                    acessAttribute.SetValue(_defaultchildpagetypeNullable.Value);
+                    attribute.SetValue(_defaultchildpagetypeNullable.Value);
                 }
             }
         }
