@@ -28,7 +28,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// Attribute name shared by every instance; the element constructor looks the key up under
 		/// it.
 		/// </summary>
-		static private System.Xml.Linq.XName _IdXName = (System.Xml.Linq.XName)"Id";
+		static private System.Xml.Linq.XName _IdXName = "Id";
 		
 		/// <summary>
 		/// The whole key of a container record; Equals and GetHashCode compare only this Guid.
@@ -113,8 +113,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// <summary>
 		/// Attribute names looked up by the Id and Label getters while no value has been assigned.
 		/// </summary>
-		static private System.Xml.Linq.XName _idXName = (System.Xml.Linq.XName)"Id";
-		static private System.Xml.Linq.XName _labelXName = (System.Xml.Linq.XName)"Label";
+		static private System.Xml.Linq.XName _idXName = "Id";
+		static private System.Xml.Linq.XName _labelXName = "Label";
 		
 		/// <summary>
 		/// The stored element that reads come from; CommitData replaces it with the element it is
@@ -155,7 +155,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public void CommitData(System.Xml.Linq.XElement wrappedElement)
 		{
 			this._element = wrappedElement;
-			System.Xml.Linq.XAttribute __idXAttribute = this._element.Attribute((System.Xml.Linq.XName)"Id");
+			System.Xml.Linq.XAttribute __idXAttribute = this._element.Attribute("Id");
 			// Only an assigned Id is written; with no assignment any existing attribute stays
 			// untouched.
 			if(this._idNullable != null)
@@ -165,7 +165,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				// one that has it gets its value replaced.
 				if(__idXAttribute == null)
 				{
-					__idXAttribute = new System.Xml.Linq.XAttribute((System.Xml.Linq.XName)"Id", this._idNullable.Value);
+					__idXAttribute = new System.Xml.Linq.XAttribute("Id", this._idNullable.Value);
 					this._element.Add(__idXAttribute);
 				}
 				else
@@ -173,7 +173,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 					__idXAttribute.SetValue(this._idNullable.Value);
 				}
 			}
-			System.Xml.Linq.XAttribute __labelXAttribute = this._element.Attribute((System.Xml.Linq.XName)"Label");
+			System.Xml.Linq.XAttribute __labelXAttribute = this._element.Attribute("Label");
 			// Label handling has three outcomes: not assigned leaves the attribute, assigned text
 			// adds or overwrites it, assigned null removes it.
 			if(this._labelNullable != null)
@@ -185,7 +185,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(__labelXAttribute == null)
 					{
-						__labelXAttribute = new System.Xml.Linq.XAttribute((System.Xml.Linq.XName)"Label", this._labelNullable.Value);
+						__labelXAttribute = new System.Xml.Linq.XAttribute("Label", this._labelNullable.Value);
 						this._element.Add(__labelXAttribute);
 					}
 					else

@@ -111,7 +111,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         
         private string _propertyFunctionName;
         
-        private static System.Xml.Linq.XName _FunctionNameXName = ((System.Xml.Linq.XName)("FunctionName"));
+        private static System.Xml.Linq.XName _FunctionNameXName = "FunctionName";
         
         /// <summary>
         /// Leaves FunctionName null until the setter assigns it.
@@ -179,13 +179,13 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         
         private static MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
         
-        private static System.Xml.Linq.XName _functionnameXName = ((System.Xml.Linq.XName)("FunctionName"));
+        private static System.Xml.Linq.XName _functionnameXName = "FunctionName";
         
-        private static System.Xml.Linq.XName _customeditorpathXName = ((System.Xml.Linq.XName)("CustomEditorPath"));
+        private static System.Xml.Linq.XName _customeditorpathXName = "CustomEditorPath";
         
-        private static System.Xml.Linq.XName _widthXName = ((System.Xml.Linq.XName)("Width"));
+        private static System.Xml.Linq.XName _widthXName = "Width";
         
-        private static System.Xml.Linq.XName _heightXName = ((System.Xml.Linq.XName)("Height"));
+        private static System.Xml.Linq.XName _heightXName = "Height";
         
         public Composite_Data_Types_ICustomFunctionCallEditorMappingWrapper(XElement element, DataSourceId dataSourceId) {
             this._element = element;

@@ -110,7 +110,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         
         private Guid _propertyId;
         
-        private static System.Xml.Linq.XName _IdXName = ((System.Xml.Linq.XName)("Id"));
+        private static System.Xml.Linq.XName _IdXName = "Id";
         
         /// <summary>
         /// Id keeps its default value until the setter assigns one.
@@ -180,15 +180,15 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         
         private static MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
         
-        private static System.Xml.Linq.XName _idXName = ((System.Xml.Linq.XName)("Id"));
+        private static System.Xml.Linq.XName _idXName = "Id";
         
-        private static System.Xml.Linq.XName _treeidXName = ((System.Xml.Linq.XName)("TreeId"));
+        private static System.Xml.Linq.XName _treeidXName = "TreeId";
         
-        private static System.Xml.Linq.XName _positionXName = ((System.Xml.Linq.XName)("Position"));
+        private static System.Xml.Linq.XName _positionXName = "Position";
         
-        private static System.Xml.Linq.XName _interfacetypeXName = ((System.Xml.Linq.XName)("InterfaceType"));
+        private static System.Xml.Linq.XName _interfacetypeXName = "InterfaceType";
         
-        private static System.Xml.Linq.XName _keyvalueXName = ((System.Xml.Linq.XName)("KeyValue"));
+        private static System.Xml.Linq.XName _keyvalueXName = "KeyValue";
         
         public Composite_Data_Types_IDataItemTreeAttachmentPointWrapper(XElement element, DataSourceId dataSourceId) {
             this._element = element;

@@ -99,7 +99,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider {
         
         private Guid _propertyId;
         
-        private static System.Xml.Linq.XName _IdXName = ((System.Xml.Linq.XName)("Id"));
+        private static System.Xml.Linq.XName _IdXName = "Id";
         
         public Composite_Data_Types_IFlowInformationDataId() {
         }

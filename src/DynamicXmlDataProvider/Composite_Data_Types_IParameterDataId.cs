@@ -19,8 +19,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		private int? _hashcode;
 		private Guid _propertyOwnerId;
 		private Guid _propertyParameterId;
-		static private XName _OwnerIdXName = (XName)"OwnerId";
-		static private XName _ParameterIdXName = (XName)"ParameterId";
+		static private XName _OwnerIdXName = "OwnerId";
+		static private XName _ParameterIdXName = "ParameterId";
 		
 		/// <exclude />
 		public Composite_Data_Types_IParameterDataId()

@@ -18,7 +18,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// </summary>
 		private int? _hashcode;
 		private Guid _propertyId;
-		static private XName _IdXName = (XName)"Id";
+		static private XName _IdXName = "Id";
 		
 		/// <exclude />
 		public Composite_Data_Types_IUnpublishScheduleDataId()

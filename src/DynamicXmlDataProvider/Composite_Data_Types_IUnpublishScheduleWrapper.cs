@@ -18,12 +18,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// Not read anywhere in this class.
 		/// </summary>
 		static private System.Reflection.MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-		static private XName _unpublishdateXName = (XName)"UnpublishDate";
-		static private XName _idXName = (XName)"Id";
-		static private XName _datatypeidXName = (XName)"DataTypeId";
-		static private XName _dataidXName = (XName)"DataId";
-		static private XName _workflowinstanceidXName = (XName)"WorkflowInstanceId";
-		static private XName _localeculturenameXName = (XName)"LocaleCultureName";
+		static private XName _unpublishdateXName = "UnpublishDate";
+		static private XName _idXName = "Id";
+		static private XName _datatypeidXName = "DataTypeId";
+		static private XName _dataidXName = "DataId";
+		static private XName _workflowinstanceidXName = "WorkflowInstanceId";
+		static private XName _localeculturenameXName = "LocaleCultureName";
 		
 		private XElement _element;
 		private DataSourceId _dataSourceId;
