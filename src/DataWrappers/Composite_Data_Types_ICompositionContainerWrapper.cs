@@ -66,7 +66,7 @@ namespace CompositeGenerated.DataWrappers
 				}
 				else
 				{
-					return ((Composite.Data.IData)this._wrappedData).DataSourceId;
+					return this._wrappedData.DataSourceId;
 				}
 			}
 		}

@@ -77,7 +77,7 @@ namespace CompositeGenerated.DataWrappers
 				if (this._datasourceidNullable.HasValue) return this._datasourceidNullable.Value;
 				// The cast to IData reaches DataSourceId on the wrapped object through that
 				// interface.
-				return ((Composite.Data.IData)this._wrappedData).DataSourceId;
+				return this._wrappedData.DataSourceId;
 			}
 		}
 

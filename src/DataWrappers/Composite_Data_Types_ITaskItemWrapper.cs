@@ -154,7 +154,7 @@ namespace CompositeGenerated.DataWrappers
 				{
 					return this._datasourceidNullable.Value;
 				}
-				return ((Composite.Data.IData)(_wrappedData)).DataSourceId;
+				return _wrappedData.DataSourceId;
 			}
 		}
 		

@@ -100,7 +100,7 @@ namespace CompositeGenerated.DataWrappers
 				{
 					return this._datasourceidNullable.Value;
 				}
-				return ((Composite.Data.IData)(_wrappedData)).DataSourceId;
+				return _wrappedData.DataSourceId;
 			}
 		}
 		

@@ -37,7 +37,7 @@ namespace CompositeGenerated.DataWrappers
 			get
 			{
 				if (this._datasourceidNullable.HasValue) return this._datasourceidNullable.Value;
-				return ((Composite.Data.IData)this._wrappedData).DataSourceId;
+				return this._wrappedData.DataSourceId;
 			}
 		}
 

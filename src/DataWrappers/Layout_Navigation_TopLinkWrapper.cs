@@ -77,7 +77,7 @@ namespace CompositeGenerated.DataWrappers
 			get
 			{
 				if(this._datasourceidNullable != null) return this._datasourceidNullable.Value;
-				return ((IData)this._wrappedData).DataSourceId;
+				return this._wrappedData.DataSourceId;
 			}
 		}
 		
