@@ -100,8 +100,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			// The identity is built from the finished element, so it holds the same OwnerId and
 			// ParameterId as the stored record.
-			IData returndata = (IData)new Composite_Data_Types_IParameterWrapper(newElement, new DataSourceId(new Composite_Data_Types_IParameterDataId(newElement), providerName, typeof(IParameter)));
-			return (T)returndata;
+			IData resultData = new Composite_Data_Types_IParameterWrapper(newElement, new DataSourceId(new Composite_Data_Types_IParameterDataId(newElement), providerName, typeof(IParameter)));
+			return (T)resultData;
 		}
 	}
 }

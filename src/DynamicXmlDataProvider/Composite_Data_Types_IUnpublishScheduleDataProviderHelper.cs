@@ -81,8 +81,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			// The DataId reads Id from newElement, so the Id attribute must be added before this
 			// line or the constructor throws.
-			IData returndata = (IData)new Composite_Data_Types_IUnpublishScheduleWrapper(newElement, new DataSourceId(new Composite_Data_Types_IUnpublishScheduleDataId(newElement), providerName, typeof(IUnpublishSchedule)));
-			return (T)returndata;
+			IData resultData = new Composite_Data_Types_IUnpublishScheduleWrapper(newElement, new DataSourceId(new Composite_Data_Types_IUnpublishScheduleDataId(newElement), providerName, typeof(IUnpublishSchedule)));
+			return (T)resultData;
 		}
 	}
 }

@@ -237,9 +237,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
            // The wrapper's DataSourceId combines that id with the provider name and the relation
            // interface type. The wrapper, its id source and the out element all share one
            // XElement.
-           IData element = (IData)(new Composite_Data_Types_IUserUserGroupRelationWrapper(newElement, new Composite.Data.DataSourceId((IDataId)new Composite_Data_Types_IUserUserGroupRelationDataId(newElement),providerName,typeof(Composite.Data.Types.IUserUserGroupRelation))));
+           IData resultData = new Composite_Data_Types_IUserUserGroupRelationWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IUserUserGroupRelationDataId(newElement),providerName,typeof(Composite.Data.Types.IUserUserGroupRelation)));
             
-            return (T)element;
+            return (T)resultData;
         }
     }
 }

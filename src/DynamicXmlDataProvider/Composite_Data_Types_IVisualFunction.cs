@@ -128,9 +128,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
            // The id is read back from newElement, so it sees the Id attribute written above. The
            // returned wrapper, its DataSourceId and the out element all refer to the same
            // XElement.
-           IData element = (IData)(new Composite_Data_Types_IVisualFunctionWrapper(newElement, new Composite.Data.DataSourceId((IDataId)new Composite_Data_Types_IVisualFunctionDataId(newElement),providerName,typeof(Composite.Data.Types.IVisualFunction))));
+           IData resultData = new Composite_Data_Types_IVisualFunctionWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IVisualFunctionDataId(newElement),providerName,typeof(Composite.Data.Types.IVisualFunction)));
             
-            return (T)element;
+            return (T)resultData;
         }
     }
 }

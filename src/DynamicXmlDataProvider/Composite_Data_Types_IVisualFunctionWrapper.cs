@@ -100,8 +100,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 				    // Id is required: a missing attribute throws InvalidOperationException, and
 				    // text that is not a GUID fails in the explicit XAttribute conversion.
-				    System.Xml.Linq.XAttribute wrapped = _element.Attribute(_idXName); if (wrapped == null) throw new System.InvalidOperationException("The element attribute 'Id' is missing from the xml file"); 
-					return (System.Guid)wrapped;
+				    System.Xml.Linq.XAttribute attribute = _element.Attribute(_idXName); if (attribute == null) throw new System.InvalidOperationException("The element attribute 'Id' is missing from the xml file"); 
+					return (System.Guid)attribute;
 				}
 			}
 			set
@@ -128,8 +128,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					// Converting a null XAttribute to string yields null, so an absent Name reads
 					// as null instead of throwing.
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_nameXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_nameXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -154,8 +154,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_namespaceXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_namespaceXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -178,8 +178,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_descriptionXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_descriptionXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -202,8 +202,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_typemanagernameXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_typemanagernameXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -226,8 +226,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_xhtmltemplateXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_xhtmltemplateXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -252,8 +252,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 				    // Parsed with XML integer rules, so the text "25" gives 25; a missing
 				    // attribute throws instead of defaulting to 0.
-				    System.Xml.Linq.XAttribute wrapped = _element.Attribute(_maximumitemstolistXName); if (wrapped == null) throw new System.InvalidOperationException("The element attribute 'MaximumItemsToList' is missing from the xml file"); 
-					return (System.Int32)wrapped;
+				    System.Xml.Linq.XAttribute attribute = _element.Attribute(_maximumitemstolistXName); if (attribute == null) throw new System.InvalidOperationException("The element attribute 'MaximumItemsToList' is missing from the xml file"); 
+					return (System.Int32)attribute;
 				}
 			}
 			set
@@ -276,8 +276,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_orderbyfieldnameXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_orderbyfieldnameXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -302,8 +302,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 				    // The boolean conversion follows XML rules and accepts "true", "false", "1"
 				    // and "0"; an absent attribute throws instead of reading as false.
-				    System.Xml.Linq.XAttribute wrapped = _element.Attribute(_orderbyascendingXName); if (wrapped == null) throw new System.InvalidOperationException("The element attribute 'OrderbyAscending' is missing from the xml file"); 
-					return (System.Boolean)wrapped;
+				    System.Xml.Linq.XAttribute attribute = _element.Attribute(_orderbyascendingXName); if (attribute == null) throw new System.InvalidOperationException("The element attribute 'OrderbyAscending' is missing from the xml file"); 
+					return (System.Boolean)attribute;
 				}
 			}
 			set

@@ -110,10 +110,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			// The new element serves twice, as the wrapper's backing element and as the source of
 			// its key, so the returned record reads its values from the XML just built.
-			Composite.Data.IData resultElement = new Composite_Data_Types_IXsltFunctionWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IXsltFunctionDataId(newElement), providerName, typeof(Composite.Data.Types.IXsltFunction)));
+			Composite.Data.IData resultData = new Composite_Data_Types_IXsltFunctionWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IXsltFunctionDataId(newElement), providerName, typeof(Composite.Data.Types.IXsltFunction)));
 			// T must be compatible with the wrapper type, or this cast throws
 			// InvalidCastException.
-			return (T)resultElement;
+			return (T)resultData;
 		}
 	}
 }

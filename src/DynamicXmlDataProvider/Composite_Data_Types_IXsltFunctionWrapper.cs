@@ -88,8 +88,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 				    // A missing Id raises InvalidOperationException, and text that is not a GUID
 				    // fails during the conversion.
-				    System.Xml.Linq.XAttribute wrapped = _element.Attribute(_idXName); if (wrapped == null) throw new System.InvalidOperationException("The element attribute 'Id' is missing from the xml file"); 
-					return (System.Guid)wrapped;
+				    System.Xml.Linq.XAttribute attribute = _element.Attribute(_idXName); if (attribute == null) throw new System.InvalidOperationException("The element attribute 'Id' is missing from the xml file"); 
+					return (System.Guid)attribute;
 				}
 			}
 			// The first assignment creates the cache and later ones overwrite it; the element
@@ -116,8 +116,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					// Converting an absent attribute to string yields null, so the optional fields
 					// never throw here.
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_nameXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_nameXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -142,8 +142,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_namespaceXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_namespaceXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -166,8 +166,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_descriptionXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_descriptionXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -190,8 +190,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_outputxmlsubtypeXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_outputxmlsubtypeXName);  
+					return (string)attribute;
 				}
 			}
 			set
@@ -214,8 +214,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				}
 				else
 				{
-					System.Xml.Linq.XAttribute wrapped = _element.Attribute(_xslfilepathXName);  
-					return (string)wrapped;
+					System.Xml.Linq.XAttribute attribute = _element.Attribute(_xslfilepathXName);  
+					return (string)attribute;
 				}
 			}
 			set

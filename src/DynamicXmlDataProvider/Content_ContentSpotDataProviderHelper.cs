@@ -99,8 +99,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			// Id is already on the element, so the key constructor succeeds here. The caller gets
 			// the element through the out parameter and a wrapper that reads from it.
-			Composite.Data.IData resultElement = new Content_ContentSpotWrapper(newElement, new Composite.Data.DataSourceId(new Content_ContentSpotDataId(newElement), providerName, typeof(Content.ContentSpot)));
-			return (T)resultElement;
+			Composite.Data.IData resultData = new Content_ContentSpotWrapper(newElement, new Composite.Data.DataSourceId(new Content_ContentSpotDataId(newElement), providerName, typeof(Content.ContentSpot)));
+			return (T)resultData;
 		}
 	}
 }
