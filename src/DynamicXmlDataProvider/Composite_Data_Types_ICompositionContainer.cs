@@ -155,51 +155,49 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		public void CommitData(System.Xml.Linq.XElement wrappedElement)
 		{
 			this._element = wrappedElement;
-			System.Xml.Linq.XAttribute __idXAttribute = this._element.Attribute("Id");
+			System.Xml.Linq.XAttribute idXAttribute = this._element.Attribute("Id");
 			// Only an assigned Id is written; with no assignment any existing attribute stays
 			// untouched.
 			if(this._idNullable != null)
 			{
-				System.Guid _idLocal = this._idNullable.Value;
 				// Example: an element with no Id attribute gets Id="<the assigned Guid>" added;
 				// one that has it gets its value replaced.
-				if(__idXAttribute == null)
+				if(idXAttribute == null)
 				{
-					__idXAttribute = new System.Xml.Linq.XAttribute("Id", this._idNullable.Value);
-					this._element.Add(__idXAttribute);
+					idXAttribute = new System.Xml.Linq.XAttribute("Id", this._idNullable.Value);
+					this._element.Add(idXAttribute);
 				}
 				else
 				{
-					__idXAttribute.SetValue(this._idNullable.Value);
+					idXAttribute.SetValue(this._idNullable.Value);
 				}
 			}
-			System.Xml.Linq.XAttribute __labelXAttribute = this._element.Attribute("Label");
+			System.Xml.Linq.XAttribute labelXAttribute = this._element.Attribute("Label");
 			// Label handling has three outcomes: not assigned leaves the attribute, assigned text
 			// adds or overwrites it, assigned null removes it.
 			if(this._labelNullable != null)
 			{
-				System.String _labelLocal = this._labelNullable.Value;
 				// Example: after Label = "Main" an element gains or updates Label="Main"; after
 				// Label = null the branch below runs.
 				if(this._labelNullable.Value != null)
 				{
-					if(__labelXAttribute == null)
+					if(labelXAttribute == null)
 					{
-						__labelXAttribute = new System.Xml.Linq.XAttribute("Label", this._labelNullable.Value);
-						this._element.Add(__labelXAttribute);
+						labelXAttribute = new System.Xml.Linq.XAttribute("Label", this._labelNullable.Value);
+						this._element.Add(labelXAttribute);
 					}
 					else
 					{
-						__labelXAttribute.SetValue(this._labelNullable.Value);
+						labelXAttribute.SetValue(this._labelNullable.Value);
 					}
 				}
 				else
 				{
 					// A null Label is stored as no attribute at all, which matches the getter
 					// returning null when the attribute is absent.
-					if(__labelXAttribute != null)
+					if(labelXAttribute != null)
 					{
-						__labelXAttribute.Remove();
+						labelXAttribute.Remove();
 					}
 				}
 			}

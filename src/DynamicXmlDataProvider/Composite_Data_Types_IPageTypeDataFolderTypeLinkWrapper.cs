@@ -159,45 +159,45 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if(_idNullable != null)
 			{
-				XAttribute _idAttribute = _element.Attribute("Id");
-				if(_idAttribute == null)
+				XAttribute idAttribute = _element.Attribute("Id");
+				if(idAttribute == null)
 				{
-					_idAttribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_idAttribute);
+					idAttribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(idAttribute);
 				}
 				else
 				{
 					// SetValue stores the Guid in its XML string form, the same form the getter
 					// parses back.
-					_idAttribute.SetValue(_idNullable.Value);
+					idAttribute.SetValue(_idNullable.Value);
 				}
 			}
 			
 			if(_pagetypeidNullable != null)
 			{
-				XAttribute _pagetypeidAttribute = _element.Attribute("PageTypeId");
-				if(_pagetypeidAttribute == null)
+				XAttribute pagetypeidAttribute = _element.Attribute("PageTypeId");
+				if(pagetypeidAttribute == null)
 				{
-					_pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-					_element.Add(_pagetypeidAttribute);
+					pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+					_element.Add(pagetypeidAttribute);
 				}
 				else
 				{
-					_pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
+					pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
 				}
 			}
 			
 			if(_datatypeidNullable != null)
 			{
-				XAttribute _datatypeidAttribute = _element.Attribute("DataTypeId");
-				if(_datatypeidAttribute == null)
+				XAttribute datatypeidAttribute = _element.Attribute("DataTypeId");
+				if(datatypeidAttribute == null)
 				{
-					_datatypeidAttribute = new XAttribute("DataTypeId", _datatypeidNullable.Value);
-					_element.Add(_datatypeidAttribute);
+					datatypeidAttribute = new XAttribute("DataTypeId", _datatypeidNullable.Value);
+					_element.Add(datatypeidAttribute);
 				}
 				else
 				{
-					_datatypeidAttribute.SetValue(_datatypeidNullable.Value);
+					datatypeidAttribute.SetValue(_datatypeidNullable.Value);
 				}
 			}
 			

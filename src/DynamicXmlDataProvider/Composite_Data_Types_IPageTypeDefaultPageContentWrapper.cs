@@ -184,77 +184,77 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if(_idNullable != null)
 			{
-				XAttribute _idAttribute = _element.Attribute("Id");
-				if(_idAttribute == null)
+				XAttribute idAttribute = _element.Attribute("Id");
+				if(idAttribute == null)
 				{
-					_idAttribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_idAttribute);
+					idAttribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(idAttribute);
 				}
 				else
 				{
-					_idAttribute.SetValue(_idNullable.Value);
+					idAttribute.SetValue(_idNullable.Value);
 				}
 			}
 			
 			if(_pagetypeidNullable != null)
 			{
-				XAttribute _pagetypeidAttribute = _element.Attribute("PageTypeId");
-				if(_pagetypeidAttribute == null)
+				XAttribute pagetypeidAttribute = _element.Attribute("PageTypeId");
+				if(pagetypeidAttribute == null)
 				{
-					_pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-					_element.Add(_pagetypeidAttribute);
+					pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+					_element.Add(pagetypeidAttribute);
 				}
 				else
 				{
-					_pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
+					pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
 				}
 			}
 			
 			if(_placeholderidNullable != null)
 			{
-				XAttribute _placeholderidAttribute = _element.Attribute("PlaceHolderId");
+				XAttribute placeholderidAttribute = _element.Attribute("PlaceHolderId");
 				// A held null removes the attribute; a held string adds the attribute or
 				// overwrites it. For example, setting PlaceHolderId to null and committing to an
 				// element with a PlaceHolderId attribute removes that attribute, so a new wrapper
 				// over the element also reads null.
 				if (_placeholderidNullable.Value != null)
 				{
-					if(_placeholderidAttribute == null)
+					if(placeholderidAttribute == null)
 					{
-						_placeholderidAttribute = new XAttribute("PlaceHolderId", _placeholderidNullable.Value);
-						_element.Add(_placeholderidAttribute);
+						placeholderidAttribute = new XAttribute("PlaceHolderId", _placeholderidNullable.Value);
+						_element.Add(placeholderidAttribute);
 					}
 					else
 					{
-						_placeholderidAttribute.SetValue(_placeholderidNullable.Value);
+						placeholderidAttribute.SetValue(_placeholderidNullable.Value);
 					}
 				}
 				else
 				{
-					if(_placeholderidAttribute != null) _placeholderidAttribute.Remove();
+					if(placeholderidAttribute != null) placeholderidAttribute.Remove();
 				}
 			}
 			
 			if(_contentNullable != null)
 			{
-				XAttribute _contentAttribute = _element.Attribute("Content");
+				XAttribute contentAttribute = _element.Attribute("Content");
 				// Same rule for Content: a held null deletes the attribute, and a non-null value
 				// creates the attribute or replaces its text.
 				if (_contentNullable.Value != null)
 				{
-					if(_contentAttribute == null)
+					if(contentAttribute == null)
 					{
-						_contentAttribute = new XAttribute("Content", _contentNullable.Value);
-						_element.Add(_contentAttribute);
+						contentAttribute = new XAttribute("Content", _contentNullable.Value);
+						_element.Add(contentAttribute);
 					}
 					else
 					{
-						_contentAttribute.SetValue(_contentNullable.Value);
+						contentAttribute.SetValue(_contentNullable.Value);
 					}
 				}
 				else
 				{
-					if(_contentAttribute != null) _contentAttribute.Remove();
+					if(contentAttribute != null) contentAttribute.Remove();
 				}
 			}
 			

@@ -185,66 +185,66 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if(_idNullable != null)
 			{
-				XAttribute _idAttribute = _element.Attribute("Id");
-				if(_idAttribute == null)
+				XAttribute idAttribute = _element.Attribute("Id");
+				if(idAttribute == null)
 				{
-					_idAttribute = new XAttribute("Id", _idNullable.Value);
-					_element.Add(_idAttribute);
+					idAttribute = new XAttribute("Id", _idNullable.Value);
+					_element.Add(idAttribute);
 				}
 				else
 				{
-					_idAttribute.SetValue(_idNullable.Value);
+					idAttribute.SetValue(_idNullable.Value);
 				}
 			}
 			
 			if(_pagetypeidNullable != null)
 			{
-				XAttribute _pagetypeidAttribute = _element.Attribute("PageTypeId");
-				if(_pagetypeidAttribute == null)
+				XAttribute pagetypeidAttribute = _element.Attribute("PageTypeId");
+				if(pagetypeidAttribute == null)
 				{
-					_pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-					_element.Add(_pagetypeidAttribute);
+					pagetypeidAttribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+					_element.Add(pagetypeidAttribute);
 				}
 				else
 				{
-					_pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
+					pagetypeidAttribute.SetValue(_pagetypeidNullable.Value);
 				}
 			}
 			
 			if(_datatypeidNullable != null)
 			{
-				XAttribute _datatypeidAttribute = _element.Attribute("DataTypeId");
-				if(_datatypeidAttribute == null)
+				XAttribute datatypeidAttribute = _element.Attribute("DataTypeId");
+				if(datatypeidAttribute == null)
 				{
-					_datatypeidAttribute = new XAttribute("DataTypeId", _datatypeidNullable.Value);
-					_element.Add(_datatypeidAttribute);
+					datatypeidAttribute = new XAttribute("DataTypeId", _datatypeidNullable.Value);
+					_element.Add(datatypeidAttribute);
 				}
 				else
 				{
-					_datatypeidAttribute.SetValue(_datatypeidNullable.Value);
+					datatypeidAttribute.SetValue(_datatypeidNullable.Value);
 				}
 			}
 			
 			if(_nameNullable != null)
 			{
-				XAttribute _nameAttribute = _element.Attribute("Name");
+				XAttribute nameAttribute = _element.Attribute("Name");
 				// A held null Name removes any existing attribute; a held string adds the
 				// attribute or updates its text.
 				if (_nameNullable.Value != null)
 				{
-					if(_nameAttribute == null)
+					if(nameAttribute == null)
 					{
-						_nameAttribute = new XAttribute("Name", _nameNullable.Value);
-						_element.Add(_nameAttribute);
+						nameAttribute = new XAttribute("Name", _nameNullable.Value);
+						_element.Add(nameAttribute);
 					}
 					else
 					{
-						_nameAttribute.SetValue(_nameNullable.Value);
+						nameAttribute.SetValue(_nameNullable.Value);
 					}
 				}
 				else
 				{
-					if(_nameAttribute != null) _nameAttribute.Remove();
+					if(nameAttribute != null) nameAttribute.Remove();
 				}
 			}
 			

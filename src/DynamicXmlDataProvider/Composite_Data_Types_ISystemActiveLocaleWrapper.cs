@@ -74,7 +74,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_idNullable != null)
             {
                 var attribute = _element.Attribute("Id");
-                var _value = _idNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("Id", _idNullable.Value);
@@ -88,7 +87,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_culturenameNullable != null)
             {
                 var attribute = _element.Attribute("CultureName");
-                var _value = _culturenameNullable.Value;
                 // Example: CultureName was assigned null and the element holds
                 // CultureName="en-US". The else branch removes the attribute, and later reads
                 // return the pending null.
@@ -115,7 +113,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_urlmappingnameNullable != null)
             {
                 var attribute = _element.Attribute("UrlMappingName");
-                var _value = _urlmappingnameNullable.Value;
                 if (_urlmappingnameNullable.Value != null)
                 {
                     if (attribute == null)
@@ -141,7 +138,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_isdefaultNullable != null)
             {
                 var attribute = _element.Attribute("IsDefault");
-                var _value = _isdefaultNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("IsDefault", _isdefaultNullable.Value);

@@ -76,7 +76,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_idNullable != null)
             {
                 var attribute = _element.Attribute("Id");
-                var _value = _idNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("Id", _idNullable.Value);
@@ -90,7 +89,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_taskidNullable != null)
             {
                 var attribute = _element.Attribute("TaskId");
-                var _value = _taskidNullable.Value;
                 // Example: TaskId was assigned "abc" and the element lacks the attribute, so
                 // TaskId="abc" is added. Had TaskId been assigned null, an existing TaskId
                 // attribute would have been removed.
@@ -117,7 +115,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_taskmanagertypeNullable != null)
             {
                 var attribute = _element.Attribute("TaskManagerType");
-                var _value = _taskmanagertypeNullable.Value;
                 if (_taskmanagertypeNullable.Value != null)
                 {
                     if (attribute == null)
@@ -141,7 +138,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_serializedflowtokenNullable != null)
             {
                 var attribute = _element.Attribute("SerializedFlowToken");
-                var _value = _serializedflowtokenNullable.Value;
                 if (_serializedflowtokenNullable.Value != null)
                 {
                     if (attribute == null)
@@ -167,7 +163,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_starttimeNullable != null)
             {
                 var attribute = _element.Attribute("StartTime");
-                var _value = _starttimeNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("StartTime", _starttimeNullable.Value);

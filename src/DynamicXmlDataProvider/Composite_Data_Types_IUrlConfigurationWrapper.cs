@@ -50,7 +50,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_idNullable != null)
             {
                 var attribute = _element.Attribute("Id");
-                var _value = _idNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("Id", _idNullable.Value);
@@ -64,7 +63,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_pageurlsuffixNullable != null)
             {
                 var attribute = _element.Attribute("PageUrlSuffix");
-                var _value = _pageurlsuffixNullable.Value;
                 // Example: PageUrlSuffix was assigned ".html" and the element already has the
                 // attribute, so its value is overwritten. Had it been assigned null, the attribute
                 // would have been removed.

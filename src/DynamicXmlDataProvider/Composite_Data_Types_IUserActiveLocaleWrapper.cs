@@ -71,7 +71,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_idNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Id");
-				System.Guid _value = _idNullable.Value;
 				if (attribute == null)
 				{
 					attribute = new XAttribute("Id", _idNullable.Value);
@@ -85,8 +84,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_usernameNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Username");
-				System.String _value = _usernameNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _usernameNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{
@@ -106,8 +105,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_culturenameNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("CultureName");
-				System.String _value = _culturenameNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _culturenameNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{

@@ -114,7 +114,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_idNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Id");
-				System.Guid _value = _idNullable.Value;
 				if (attribute == null)
 				{
 					attribute = new XAttribute("Id", _idNullable.Value);
@@ -128,8 +127,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_usernameNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Username");
-				System.String _value = _usernameNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _usernameNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{
@@ -149,8 +148,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_serializedentitytokenNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("SerializedEntityToken");
-				System.String _value = _serializedentitytokenNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _serializedentitytokenNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{

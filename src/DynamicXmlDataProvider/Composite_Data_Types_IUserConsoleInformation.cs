@@ -172,7 +172,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_idNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Id");
-				System.Guid _value = _idNullable.Value;
 				if (attribute == null)
 				{
 					attribute = new XAttribute("Id", _idNullable.Value);
@@ -186,8 +185,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_usernameNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Username");
-				System.String _value = _usernameNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _usernameNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{
@@ -207,8 +206,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_consoleidNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("ConsoleId");
-				System.String _value = _consoleidNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _consoleidNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{
@@ -228,7 +227,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_timestampNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("TimeStamp");
-				System.DateTime _value = _timestampNullable.Value;
 				if (attribute == null)
 				{
 					attribute = new XAttribute("TimeStamp", _timestampNullable.Value);

@@ -102,8 +102,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_usernameNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("Username");
-				System.String _value = _usernameNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _usernameNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{
@@ -123,8 +123,8 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			if (_lastspecifiednamespaceNullable != null)
 			{
 				XAttribute attribute = _element.Attribute("LastSpecifiedNamespace");
-				System.String _value = _lastspecifiednamespaceNullable.Value;
-				if (_value != null)
+				System.String pendingValue = _lastspecifiednamespaceNullable.Value;
+				if (pendingValue != null)
 				{
 					if (attribute == null)
 					{

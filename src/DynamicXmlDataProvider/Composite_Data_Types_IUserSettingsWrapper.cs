@@ -74,11 +74,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             {
                 // An assigned value wins over the attribute, even when the assigned value is null.
                 if(_usernameNullable != null) return _usernameNullable.Value;
-                System.Xml.Linq.XAttribute _usernameXAttribute = _element.Attribute(_usernameXName);
+                System.Xml.Linq.XAttribute usernameXAttribute = _element.Attribute(_usernameXName);
                 // A missing attribute reads as null rather than raising an error, so every
                 // settings field is optional in the stored XML.
-                if(_usernameXAttribute == null) return null;
-                return (string)_usernameXAttribute;
+                if(usernameXAttribute == null) return null;
+                return (string)usernameXAttribute;
             }
         }
         /// <summary>
@@ -94,9 +94,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             get
             {
                 if(_culturenameNullable != null) return _culturenameNullable.Value;
-                System.Xml.Linq.XAttribute _culturenameXAttribute = _element.Attribute(_culturenameXName);
-                if(_culturenameXAttribute == null) return null;
-                return (string)_culturenameXAttribute;
+                System.Xml.Linq.XAttribute culturenameXAttribute = _element.Attribute(_culturenameXName);
+                if(culturenameXAttribute == null) return null;
+                return (string)culturenameXAttribute;
             }
         }
         /// <summary>
@@ -112,9 +112,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             get
             {
                 if(_c1consoleuilanguageNullable != null) return _c1consoleuilanguageNullable.Value;
-                System.Xml.Linq.XAttribute _c1consoleuilanguageXAttribute = _element.Attribute(_c1consoleuilanguageXName);
-                if(_c1consoleuilanguageXAttribute == null) return null;
-                return (string)_c1consoleuilanguageXAttribute;
+                System.Xml.Linq.XAttribute c1consoleuilanguageXAttribute = _element.Attribute(_c1consoleuilanguageXName);
+                if(c1consoleuilanguageXAttribute == null) return null;
+                return (string)c1consoleuilanguageXAttribute;
             }
         }
         /// <summary>
@@ -130,9 +130,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             get
             {
                 if(_currentactivelocaleculturenameNullable != null) return _currentactivelocaleculturenameNullable.Value;
-                System.Xml.Linq.XAttribute _currentactivelocaleculturenameXAttribute = _element.Attribute(_currentactivelocaleculturenameXName);
-                if(_currentactivelocaleculturenameXAttribute == null) return null;
-                return (string)_currentactivelocaleculturenameXAttribute;
+                System.Xml.Linq.XAttribute currentactivelocaleculturenameXAttribute = _element.Attribute(_currentactivelocaleculturenameXName);
+                if(currentactivelocaleculturenameXAttribute == null) return null;
+                return (string)currentactivelocaleculturenameXAttribute;
             }
         }
         /// <summary>
@@ -148,9 +148,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             get
             {
                 if(_foreignlocaleculturenameNullable != null) return _foreignlocaleculturenameNullable.Value;
-                System.Xml.Linq.XAttribute _foreignlocaleculturenameXAttribute = _element.Attribute(_foreignlocaleculturenameXName);
-                if(_foreignlocaleculturenameXAttribute == null) return null;
-                return (string)_foreignlocaleculturenameXAttribute;
+                System.Xml.Linq.XAttribute foreignlocaleculturenameXAttribute = _element.Attribute(_foreignlocaleculturenameXName);
+                if(foreignlocaleculturenameXAttribute == null) return null;
+                return (string)foreignlocaleculturenameXAttribute;
             }
         }
 
@@ -168,7 +168,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // wrappedElement stay as they are.
             if(_usernameNullable != null)
             {
-                System.Xml.Linq.XAttribute _usernameXAttribute = _element.Attribute("Username");
+                System.Xml.Linq.XAttribute usernameXAttribute = _element.Attribute("Username");
                 
                 // There are three outcomes. A non-null value with no attribute adds one, a
                 // non-null value with an existing attribute overwrites its text, and null removes
@@ -176,92 +176,92 @@ namespace CompositeGenerated.DynamicXmlDataProvider
                 // has a Username attribute leaves the element without one.
                 if(_usernameNullable.Value != null)
                 {
-                    if(_usernameXAttribute == null)
+                    if(usernameXAttribute == null)
                     {
                         // Adding only when the attribute is absent keeps one attribute per name,
                         // since XElement does not allow two attributes with the same name.
-                        _usernameXAttribute = new System.Xml.Linq.XAttribute("Username", _usernameNullable.Value);
-                        _element.Add(_usernameXAttribute);
+                        usernameXAttribute = new System.Xml.Linq.XAttribute("Username", _usernameNullable.Value);
+                        _element.Add(usernameXAttribute);
                     }
                     else
                     {
-                        _usernameXAttribute.SetValue(_usernameNullable.Value);
+                        usernameXAttribute.SetValue(_usernameNullable.Value);
                     }
                 }
-                else if(_usernameXAttribute != null)
+                else if(usernameXAttribute != null)
                 {
                     // Removing the attribute is how a null setting is stored, matching the getter
                     // that reads a missing attribute as null.
-                    _usernameXAttribute.Remove();
+                    usernameXAttribute.Remove();
                 }
             }
 
             // Same add, update or remove rule as Username, applied to CultureName.
             if(_culturenameNullable != null)
             {
-                System.Xml.Linq.XAttribute _culturenameXAttribute = _element.Attribute("CultureName");
+                System.Xml.Linq.XAttribute culturenameXAttribute = _element.Attribute("CultureName");
                 
                 if(_culturenameNullable.Value != null)
                 {
-                    if(_culturenameXAttribute == null)
+                    if(culturenameXAttribute == null)
                     {
-                        _culturenameXAttribute = new System.Xml.Linq.XAttribute("CultureName", _culturenameNullable.Value);
-                        _element.Add(_culturenameXAttribute);
+                        culturenameXAttribute = new System.Xml.Linq.XAttribute("CultureName", _culturenameNullable.Value);
+                        _element.Add(culturenameXAttribute);
                     }
                     else
                     {
-                        _culturenameXAttribute.SetValue(_culturenameNullable.Value);
+                        culturenameXAttribute.SetValue(_culturenameNullable.Value);
                     }
                 }
-                else if(_culturenameXAttribute != null)
+                else if(culturenameXAttribute != null)
                 {
-                    _culturenameXAttribute.Remove();
+                    culturenameXAttribute.Remove();
                 }
             }
 
             // Same rule, applied to C1ConsoleUiLanguage.
             if(_c1consoleuilanguageNullable != null)
             {
-                System.Xml.Linq.XAttribute _c1consoleuilanguageXAttribute = _element.Attribute("C1ConsoleUiLanguage");
+                System.Xml.Linq.XAttribute c1consoleuilanguageXAttribute = _element.Attribute("C1ConsoleUiLanguage");
                 
                 if(_c1consoleuilanguageNullable.Value != null)
                 {
-                    if(_c1consoleuilanguageXAttribute == null)
+                    if(c1consoleuilanguageXAttribute == null)
                     {
-                        _c1consoleuilanguageXAttribute = new System.Xml.Linq.XAttribute("C1ConsoleUiLanguage", _c1consoleuilanguageNullable.Value);
-                        _element.Add(_c1consoleuilanguageXAttribute);
+                        c1consoleuilanguageXAttribute = new System.Xml.Linq.XAttribute("C1ConsoleUiLanguage", _c1consoleuilanguageNullable.Value);
+                        _element.Add(c1consoleuilanguageXAttribute);
                     }
                     else
                     {
-                        _c1consoleuilanguageXAttribute.SetValue(_c1consoleuilanguageNullable.Value);
+                        c1consoleuilanguageXAttribute.SetValue(_c1consoleuilanguageNullable.Value);
                     }
                 }
-                else if(_c1consoleuilanguageXAttribute != null)
+                else if(c1consoleuilanguageXAttribute != null)
                 {
-                    _c1consoleuilanguageXAttribute.Remove();
+                    c1consoleuilanguageXAttribute.Remove();
                 }
             }
 
             // Same rule, applied to CurrentActiveLocaleCultureName.
             if(_currentactivelocaleculturenameNullable != null)
             {
-                System.Xml.Linq.XAttribute _currentactivelocaleculturenameXAttribute = _element.Attribute("CurrentActiveLocaleCultureName");
+                System.Xml.Linq.XAttribute currentactivelocaleculturenameXAttribute = _element.Attribute("CurrentActiveLocaleCultureName");
                 
                 if(_currentactivelocaleculturenameNullable.Value != null)
                 {
-                    if(_currentactivelocaleculturenameXAttribute == null)
+                    if(currentactivelocaleculturenameXAttribute == null)
                     {
-                        _currentactivelocaleculturenameXAttribute = new System.Xml.Linq.XAttribute("CurrentActiveLocaleCultureName", _currentactivelocaleculturenameNullable.Value);
-                        _element.Add(_currentactivelocaleculturenameXAttribute);
+                        currentactivelocaleculturenameXAttribute = new System.Xml.Linq.XAttribute("CurrentActiveLocaleCultureName", _currentactivelocaleculturenameNullable.Value);
+                        _element.Add(currentactivelocaleculturenameXAttribute);
                     }
                     else
                     {
-                        _currentactivelocaleculturenameXAttribute.SetValue(_currentactivelocaleculturenameNullable.Value);
+                        currentactivelocaleculturenameXAttribute.SetValue(_currentactivelocaleculturenameNullable.Value);
                     }
                 }
-                else if(_currentactivelocaleculturenameXAttribute != null)
+                else if(currentactivelocaleculturenameXAttribute != null)
                 {
-                    _currentactivelocaleculturenameXAttribute.Remove();
+                    currentactivelocaleculturenameXAttribute.Remove();
                 }
             }
 
@@ -269,23 +269,23 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             // written.
             if(_foreignlocaleculturenameNullable != null)
             {
-                System.Xml.Linq.XAttribute _foreignlocaleculturenameXAttribute = _element.Attribute("ForeignLocaleCultureName");
+                System.Xml.Linq.XAttribute foreignlocaleculturenameXAttribute = _element.Attribute("ForeignLocaleCultureName");
                 
                 if(_foreignlocaleculturenameNullable.Value != null)
                 {
-                    if(_foreignlocaleculturenameXAttribute == null)
+                    if(foreignlocaleculturenameXAttribute == null)
                     {
-                        _foreignlocaleculturenameXAttribute = new System.Xml.Linq.XAttribute("ForeignLocaleCultureName", _foreignlocaleculturenameNullable.Value);
-                        _element.Add(_foreignlocaleculturenameXAttribute);
+                        foreignlocaleculturenameXAttribute = new System.Xml.Linq.XAttribute("ForeignLocaleCultureName", _foreignlocaleculturenameNullable.Value);
+                        _element.Add(foreignlocaleculturenameXAttribute);
                     }
                     else
                     {
-                        _foreignlocaleculturenameXAttribute.SetValue(_foreignlocaleculturenameNullable.Value);
+                        foreignlocaleculturenameXAttribute.SetValue(_foreignlocaleculturenameNullable.Value);
                     }
                 }
-                else if(_foreignlocaleculturenameXAttribute != null)
+                else if(foreignlocaleculturenameXAttribute != null)
                 {
-                    _foreignlocaleculturenameXAttribute.Remove();
+                    foreignlocaleculturenameXAttribute.Remove();
                 }
             }
         }

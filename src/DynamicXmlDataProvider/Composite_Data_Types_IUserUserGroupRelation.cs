@@ -43,12 +43,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// </summary>
         public Composite_Data_Types_IUserUserGroupRelationDataId(System.Xml.Linq.XElement element)
         {
-            System.Xml.Linq.XAttribute _UserIdXAttribute = element.Attribute(_UserIdXName);
-            if(_UserIdXAttribute == null) throw new InvalidOperationException("Missing 'UserId' attribute in a data store file.");
-            _propertyUserId = (System.Guid)_UserIdXAttribute;
-            System.Xml.Linq.XAttribute _UserGroupIdXAttribute = element.Attribute(_UserGroupIdXName);
-            if(_UserGroupIdXAttribute == null) throw new InvalidOperationException("Missing 'UserGroupId' attribute in a data store file.");
-            _propertyUserGroupId = (System.Guid)_UserGroupIdXAttribute;
+            System.Xml.Linq.XAttribute userIdXAttribute = element.Attribute(_UserIdXName);
+            if(userIdXAttribute == null) throw new InvalidOperationException("Missing 'UserId' attribute in a data store file.");
+            _propertyUserId = (System.Guid)userIdXAttribute;
+            System.Xml.Linq.XAttribute userGroupIdXAttribute = element.Attribute(_UserGroupIdXName);
+            if(userGroupIdXAttribute == null) throw new InvalidOperationException("Missing 'UserGroupId' attribute in a data store file.");
+            _propertyUserGroupId = (System.Guid)userGroupIdXAttribute;
         }
 
         public System.Guid UserId
@@ -117,11 +117,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             {
                 // An assigned Guid is returned without looking at the element.
                 if(_useridNullable != null) return _useridNullable.Value;
-                System.Xml.Linq.XAttribute _useridXAttribute = _element.Attribute(_useridXName);
+                System.Xml.Linq.XAttribute useridXAttribute = _element.Attribute(_useridXName);
                 // Unlike the optional string settings, these attributes are required, so a missing
                 // one throws instead of returning an empty Guid.
-                if(_useridXAttribute == null) throw new InvalidOperationException("The element attribute 'UserId' is missing from the xml file");
-                return (System.Guid)_useridXAttribute;
+                if(useridXAttribute == null) throw new InvalidOperationException("The element attribute 'UserId' is missing from the xml file");
+                return (System.Guid)useridXAttribute;
             }
         }
         public System.Guid UserGroupId
@@ -134,9 +134,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             get
             {
                 if(_usergroupidNullable != null) return _usergroupidNullable.Value;
-                System.Xml.Linq.XAttribute _usergroupidXAttribute = _element.Attribute(_usergroupidXName);
-                if(_usergroupidXAttribute == null) throw new InvalidOperationException("The element attribute 'UserGroupId' is missing from the xml file");
-                return (System.Guid)_usergroupidXAttribute;
+                System.Xml.Linq.XAttribute usergroupidXAttribute = _element.Attribute(_usergroupidXName);
+                if(usergroupidXAttribute == null) throw new InvalidOperationException("The element attribute 'UserGroupId' is missing from the xml file");
+                return (System.Guid)usergroupidXAttribute;
             }
         }
 
@@ -151,31 +151,31 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             _element = wrappedElement;
             if(_useridNullable != null)
             {
-                System.Xml.Linq.XAttribute _useridXAttribute = _element.Attribute("UserId");
+                System.Xml.Linq.XAttribute useridXAttribute = _element.Attribute("UserId");
 
-                if(_useridXAttribute == null)
+                if(useridXAttribute == null)
                 {
-                    _useridXAttribute = new System.Xml.Linq.XAttribute("UserId", _useridNullable.Value);
-                    _element.Add(_useridXAttribute);
+                    useridXAttribute = new System.Xml.Linq.XAttribute("UserId", _useridNullable.Value);
+                    _element.Add(useridXAttribute);
                 }
                 else
                 {
-                    _useridXAttribute.SetValue(_useridNullable.Value);
+                    useridXAttribute.SetValue(_useridNullable.Value);
                 }
             }
 
             if(_usergroupidNullable != null)
             {
-                System.Xml.Linq.XAttribute _usergroupidXAttribute = _element.Attribute("UserGroupId");
+                System.Xml.Linq.XAttribute usergroupidXAttribute = _element.Attribute("UserGroupId");
 
-                if(_usergroupidXAttribute == null)
+                if(usergroupidXAttribute == null)
                 {
-                    _usergroupidXAttribute = new System.Xml.Linq.XAttribute("UserGroupId", _usergroupidNullable.Value);
-                    _element.Add(_usergroupidXAttribute);
+                    usergroupidXAttribute = new System.Xml.Linq.XAttribute("UserGroupId", _usergroupidNullable.Value);
+                    _element.Add(usergroupidXAttribute);
                 }
                 else
                 {
-                    _usergroupidXAttribute.SetValue(_usergroupidNullable.Value);
+                    usergroupidXAttribute.SetValue(_usergroupidNullable.Value);
                 }
             }
         }

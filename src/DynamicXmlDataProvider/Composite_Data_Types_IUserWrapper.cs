@@ -103,7 +103,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_idNullable != null)
             {
                 var attribute = _element.Attribute("Id");
-                var _value = _idNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("Id", _idNullable.Value);
@@ -119,7 +118,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_usernameNullable != null)
             {
                 var attribute = _element.Attribute("Username");
-                var _value = _usernameNullable.Value;
                 if (_usernameNullable.Value != null)
                 {
                     if (attribute == null)
@@ -145,7 +143,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_nameNullable != null)
             {
                 var attribute = _element.Attribute("Name");
-                var _value = _nameNullable.Value;
                 if (_nameNullable.Value != null)
                 {
                     if (attribute == null)
@@ -169,7 +166,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_emailNullable != null)
             {
                 var attribute = _element.Attribute("Email");
-                var _value = _emailNullable.Value;
                 if (_emailNullable.Value != null)
                 {
                     if (attribute == null)
@@ -193,7 +189,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_groupNullable != null)
             {
                 var attribute = _element.Attribute("Group");
-                var _value = _groupNullable.Value;
                 if (_groupNullable.Value != null)
                 {
                     if (attribute == null)
@@ -219,7 +214,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_islockedNullable != null)
             {
                 var attribute = _element.Attribute("IsLocked");
-                var _value = _islockedNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("IsLocked", _islockedNullable.Value);
@@ -235,7 +229,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_lockoutreasonNullable != null)
             {
                 var attribute = _element.Attribute("LockoutReason");
-                var _value = _lockoutreasonNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("LockoutReason", _lockoutreasonNullable.Value);
@@ -251,7 +244,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_encryptedpasswordNullable != null)
             {
                 var attribute = _element.Attribute("EncryptedPassword");
-                var _value = _encryptedpasswordNullable.Value;
                 if (_encryptedpasswordNullable.Value != null)
                 {
                     if (attribute == null)
@@ -276,7 +268,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_passwordhashsaltNullable != null)
             {
                 var attribute = _element.Attribute("PasswordHashSalt");
-                var _value = _passwordhashsaltNullable.Value;
                 if (_passwordhashsaltNullable.Value != null)
                 {
                     if (attribute == null)
@@ -302,7 +293,6 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             if (_lastpasswordchangedateNullable != null)
             {
                 var attribute = _element.Attribute("LastPasswordChangeDate");
-                var _value = _lastpasswordchangedateNullable.Value;
                 if (attribute == null)
                 {
                     attribute = new XAttribute("LastPasswordChangeDate", _lastpasswordchangedateNullable.Value);

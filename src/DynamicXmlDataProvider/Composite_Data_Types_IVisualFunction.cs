@@ -40,9 +40,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
         /// </summary>
         public Composite_Data_Types_IVisualFunctionDataId(System.Xml.Linq.XElement element)
         {
-            System.Xml.Linq.XAttribute _IdXAttribute = element.Attribute(_IdXName);
-            if(_IdXAttribute == null) throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
-            _propertyId = (System.Guid)_IdXAttribute;
+            System.Xml.Linq.XAttribute idXAttribute = element.Attribute(_IdXName);
+            if(idXAttribute == null) throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
+            _propertyId = (System.Guid)idXAttribute;
         }
 
         public System.Guid Id
