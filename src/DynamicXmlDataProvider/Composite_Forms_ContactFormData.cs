@@ -145,7 +145,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// Identifies one contact-form record by its Id Guid alone. PageId and Date play no part in
 		/// equality or hashing.
 		/// </summary>
-		private static System.Xml.Linq.XName _IdXName = (System.Xml.Linq.XName)"Id";
+		private static System.Xml.Linq.XName _IdXName = "Id";
 		/// <summary>
 		/// Filled on the first GetHashCode call and kept afterwards.
 		/// </summary>
@@ -160,13 +160,13 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		}
 		public Composite_Forms_ContactFormDataDataId(XElement element)
 		{
-			XAttribute _idXAttribute = element.Attribute(_IdXName);
+			XAttribute idXAttribute = element.Attribute(_IdXName);
 			// A record without an Id cannot be identified, so this fails here rather than leave Id
 			// unset.
-			if(_idXAttribute == null) { throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file."); }
+			if(idXAttribute == null) { throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file."); }
 			// The explicit Guid conversion parses the attribute text. Text that is not a Guid
 			// throws FormatException.
-			this._propertyId = (System.Guid)_idXAttribute;
+			this._propertyId = (System.Guid)idXAttribute;
 		}
 		private System.Guid _propertyId;
 		public System.Guid Id
@@ -212,29 +212,29 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// wrapper tell "not set" apart from "set to null".
 		/// </summary>
 		private Composite.Core.Types.ExtendedNullable<System.String> _nameNullable;	
-		private static System.Xml.Linq.XName _nameXName = (System.Xml.Linq.XName)"Name";
+		private static System.Xml.Linq.XName _nameXName = "Name";
 		private Composite.Core.Types.ExtendedNullable<System.String> _emailNullable;	
-		private static System.Xml.Linq.XName _emailXName = (System.Xml.Linq.XName)"Email";
+		private static System.Xml.Linq.XName _emailXName = "Email";
 		private Composite.Core.Types.ExtendedNullable<System.String> _companyNullable;	
-		private static System.Xml.Linq.XName _companyXName = (System.Xml.Linq.XName)"Company";
+		private static System.Xml.Linq.XName _companyXName = "Company";
 		private Composite.Core.Types.ExtendedNullable<System.String> _websiteNullable;	
-		private static System.Xml.Linq.XName _websiteXName = (System.Xml.Linq.XName)"Website";
+		private static System.Xml.Linq.XName _websiteXName = "Website";
 		private Composite.Core.Types.ExtendedNullable<System.String> _addressNullable;	
-		private static System.Xml.Linq.XName _addressXName = (System.Xml.Linq.XName)"Address";
+		private static System.Xml.Linq.XName _addressXName = "Address";
 		private Composite.Core.Types.ExtendedNullable<System.String> _phonenumberNullable;	
-		private static System.Xml.Linq.XName _phonenumberXName = (System.Xml.Linq.XName)"PhoneNumber";
+		private static System.Xml.Linq.XName _phonenumberXName = "PhoneNumber";
 		private Composite.Core.Types.ExtendedNullable<System.String> _subjectNullable;	
-		private static System.Xml.Linq.XName _subjectXName = (System.Xml.Linq.XName)"Subject";
+		private static System.Xml.Linq.XName _subjectXName = "Subject";
 		private Composite.Core.Types.ExtendedNullable<System.String> _messageNullable;	
-		private static System.Xml.Linq.XName _messageXName = (System.Xml.Linq.XName)"Message";
+		private static System.Xml.Linq.XName _messageXName = "Message";
 		private Composite.Core.Types.ExtendedNullable<System.DateTime> _dateNullable;	
-		private static System.Xml.Linq.XName _dateXName = (System.Xml.Linq.XName)"Date";
+		private static System.Xml.Linq.XName _dateXName = "Date";
 		private Composite.Core.Types.ExtendedNullable<System.String> _ipNullable;	
-		private static System.Xml.Linq.XName _ipXName = (System.Xml.Linq.XName)"IP";
+		private static System.Xml.Linq.XName _ipXName = "IP";
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _idNullable;	
-		private static System.Xml.Linq.XName _idXName = (System.Xml.Linq.XName)"Id";
+		private static System.Xml.Linq.XName _idXName = "Id";
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _pageidNullable;	
-		private static System.Xml.Linq.XName _pageidXName = (System.Xml.Linq.XName)"PageId";
+		private static System.Xml.Linq.XName _pageidXName = "PageId";
 		private static System.Reflection.MethodInfo _elementMethodInfo = typeof(System.Xml.Linq.XElement).GetMethod("Element");
 		
 		/// <summary>
@@ -557,7 +557,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			_element = wrappedElement;
 			if (this._nameNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Name");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Name");
 				// A pending null removes the attribute, matching CreateNewElement, which leaves
 				// null strings out. A pending empty string is written as an empty attribute.
 				if (this._nameNullable.Value == null)
@@ -568,7 +568,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Name", this._nameNullable.Value);
+						xAttribute = new XAttribute("Name", this._nameNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -579,7 +579,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._emailNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Email");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Email");
 				if (this._emailNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -588,7 +588,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Email", this._emailNullable.Value);
+						xAttribute = new XAttribute("Email", this._emailNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -599,7 +599,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._companyNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Company");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Company");
 				if (this._companyNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -608,7 +608,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Company", this._companyNullable.Value);
+						xAttribute = new XAttribute("Company", this._companyNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -619,7 +619,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._websiteNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Website");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Website");
 				if (this._websiteNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -628,7 +628,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Website", this._websiteNullable.Value);
+						xAttribute = new XAttribute("Website", this._websiteNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -639,7 +639,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._addressNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Address");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Address");
 				if (this._addressNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -648,7 +648,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Address", this._addressNullable.Value);
+						xAttribute = new XAttribute("Address", this._addressNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -659,7 +659,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._phonenumberNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"PhoneNumber");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("PhoneNumber");
 				if (this._phonenumberNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -668,7 +668,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"PhoneNumber", this._phonenumberNullable.Value);
+						xAttribute = new XAttribute("PhoneNumber", this._phonenumberNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -679,7 +679,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._subjectNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Subject");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Subject");
 				if (this._subjectNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -688,7 +688,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Subject", this._subjectNullable.Value);
+						xAttribute = new XAttribute("Subject", this._subjectNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -699,7 +699,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._messageNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Message");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Message");
 				if (this._messageNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -708,7 +708,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Message", this._messageNullable.Value);
+						xAttribute = new XAttribute("Message", this._messageNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -721,10 +721,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			// overwritten.
 			if (this._dateNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Date");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Date");
 				if(xAttribute == null)
 				{
-					xAttribute = new XAttribute((XName)"Date", this._dateNullable.Value);
+					xAttribute = new XAttribute("Date", this._dateNullable.Value);
 					this._element.Add(xAttribute);
 				}
 				else
@@ -736,7 +736,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._ipNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"IP");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("IP");
 				if (this._ipNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -745,7 +745,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"IP", this._ipNullable.Value);
+						xAttribute = new XAttribute("IP", this._ipNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -756,10 +756,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._idNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Id");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Id");
 				if(xAttribute == null)
 				{
-					xAttribute = new XAttribute((XName)"Id", this._idNullable.Value);
+					xAttribute = new XAttribute("Id", this._idNullable.Value);
 					this._element.Add(xAttribute);
 				}
 				else
@@ -769,10 +769,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._pageidNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"PageId");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("PageId");
 				if(xAttribute == null)
 				{
-					xAttribute = new XAttribute((XName)"PageId", this._pageidNullable.Value);
+					xAttribute = new XAttribute("PageId", this._pageidNullable.Value);
 					this._element.Add(xAttribute);
 				}
 				else

@@ -115,7 +115,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// Identifies one EmailTemplate record by its Id Guid alone. Equality and hashing look at
 		/// nothing else.
 		/// </summary>
-		private static System.Xml.Linq.XName _IdXName = (System.Xml.Linq.XName)"Id";
+		private static System.Xml.Linq.XName _IdXName = "Id";
 		/// <summary>
 		/// Filled on the first GetHashCode call and kept afterwards.
 		/// </summary>
@@ -130,13 +130,13 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		}
 		public Composite_Forms_ContactForm_EmailTemplateDataId(XElement element)
 		{
-			XAttribute _idXAttribute = element.Attribute(_IdXName);
+			XAttribute idXAttribute = element.Attribute(_IdXName);
 			// A record without an Id cannot be identified, so this fails here rather than leave Id
 			// unset.
-			if(_idXAttribute == null) { throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file."); }
+			if(idXAttribute == null) { throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file."); }
 			// The explicit Guid conversion parses the attribute text. Text that is not a Guid
 			// throws FormatException.
-			this._propertyId = (System.Guid)_idXAttribute;
+			this._propertyId = (System.Guid)idXAttribute;
 		}
 		private System.Guid _propertyId;
 		public System.Guid Id
@@ -181,13 +181,13 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// pending value shadows the XML attribute in the getter, and CommitData writes it out.
 		/// </summary>
 		private Composite.Core.Types.ExtendedNullable<System.Guid> _idNullable;	
-		private static System.Xml.Linq.XName _idXName = (System.Xml.Linq.XName)"Id";
+		private static System.Xml.Linq.XName _idXName = "Id";
 		private Composite.Core.Types.ExtendedNullable<System.String> _titleNullable;	
-		private static System.Xml.Linq.XName _titleXName = (System.Xml.Linq.XName)"Title";
+		private static System.Xml.Linq.XName _titleXName = "Title";
 		private Composite.Core.Types.ExtendedNullable<System.String> _subjectNullable;	
-		private static System.Xml.Linq.XName _subjectXName = (System.Xml.Linq.XName)"Subject";
+		private static System.Xml.Linq.XName _subjectXName = "Subject";
 		private Composite.Core.Types.ExtendedNullable<System.String> _templateNullable;	
-		private static System.Xml.Linq.XName _templateXName = (System.Xml.Linq.XName)"Template";
+		private static System.Xml.Linq.XName _templateXName = "Template";
 		private static System.Reflection.MethodInfo _elementMethodInfo = typeof(System.Xml.Linq.XElement).GetMethod("Element");
 		
 		/// <summary>
@@ -318,10 +318,10 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			// Id is a value type, so it is only added or overwritten, never removed.
 			if (this._idNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Id");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Id");
 				if(xAttribute == null)
 				{
-					xAttribute = new XAttribute((XName)"Id", this._idNullable.Value);
+					xAttribute = new XAttribute("Id", this._idNullable.Value);
 					this._element.Add(xAttribute);
 				}
 				else
@@ -331,7 +331,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._titleNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Title");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Title");
 				// A pending null removes the attribute. This matches CreateNewElement, which
 				// leaves null strings out.
 				if (this._titleNullable.Value == null)
@@ -342,7 +342,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Title", this._titleNullable.Value);
+						xAttribute = new XAttribute("Title", this._titleNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -353,7 +353,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._subjectNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Subject");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Subject");
 				if (this._subjectNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -362,7 +362,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Subject", this._subjectNullable.Value);
+						xAttribute = new XAttribute("Subject", this._subjectNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
@@ -373,7 +373,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			}
 			if (this._templateNullable != null)
 			{
-				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute((XName)"Template");
+				System.Xml.Linq.XAttribute xAttribute = this._element.Attribute("Template");
 				if (this._templateNullable.Value == null)
 				{
 					if (xAttribute != null) xAttribute.Remove();
@@ -382,7 +382,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				{
 					if(xAttribute == null)
 					{
-						xAttribute = new XAttribute((XName)"Template", this._templateNullable.Value);
+						xAttribute = new XAttribute("Template", this._templateNullable.Value);
 						this._element.Add(xAttribute);
 					}
 					else
