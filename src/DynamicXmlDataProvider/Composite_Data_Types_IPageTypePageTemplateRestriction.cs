@@ -184,11 +184,11 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
                 // Once Id has been set, its holder answers every later get, and the XML is no
                 // longer read.
                 if (_idNullable != null) return _idNullable.Value;
-                var item = _element.Attribute(_idXName);
-                if (item == null)
+                var attribute = _element.Attribute(_idXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             // Setting only fills the in-memory holder. The element keeps its old value until
             // CommitData runs.
@@ -205,11 +205,11 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
             get 
             {
                 if (_pagetypeidNullable != null) return _pagetypeidNullable.Value;
-                var item = _element.Attribute(_pagetypeidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_pagetypeidXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'PageTypeId' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -224,11 +224,11 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
             get 
             {
                 if (_pagetemplateidNullable != null) return _pagetemplateidNullable.Value;
-                var item = _element.Attribute(_pagetemplateidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_pagetemplateidXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'PageTemplateId' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -256,36 +256,36 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
             // A null holder means the property was never set, so its attribute is left as it is.
             if (_idNullable != null)
             {
-                var item = _element.Attribute("Id");
-                if (item == null)
+                var attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    item = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
             }
             if (_pagetypeidNullable != null)
             {
-                var item = _element.Attribute("PageTypeId");
-                if (item == null)
+                var attribute = _element.Attribute("PageTypeId");
+                if (attribute == null)
                 {
-                    item = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_pagetypeidNullable.Value);
+                    attribute.SetValue(_pagetypeidNullable.Value);
             }
             if (_pagetemplateidNullable != null)
             {
-                var item = _element.Attribute("PageTemplateId");
-                if (item == null)
+                var attribute = _element.Attribute("PageTemplateId");
+                if (attribute == null)
                 {
-                    item = new XAttribute("PageTemplateId", _pagetemplateidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("PageTemplateId", _pagetemplateidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_pagetemplateidNullable.Value);
+                    attribute.SetValue(_pagetemplateidNullable.Value);
             }            
         }        
     }

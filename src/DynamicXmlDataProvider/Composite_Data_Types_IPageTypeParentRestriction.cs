@@ -182,11 +182,11 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
             {
                 // A non-null holder means Id was set. That value wins over whatever the XML holds.
                 if (_idNullable != null) return _idNullable.Value;
-                var item = _element.Attribute(_idXName);
-                if (item == null)
+                var attribute = _element.Attribute(_idXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             // Only the holder is updated. The XML changes when CommitData is called.
             set
@@ -202,11 +202,11 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
             get 
             {
                 if (_pagetypeidNullable != null) return _pagetypeidNullable.Value;
-                var item = _element.Attribute(_pagetypeidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_pagetypeidXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'PageTypeId' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -221,11 +221,11 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
             get 
             {
                 if (_allowedparentpagetypeidNullable != null) return _allowedparentpagetypeidNullable.Value;
-                var item = _element.Attribute(_allowedparentpagetypeidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_allowedparentpagetypeidXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'AllowedParentPageTypeId' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -254,36 +254,36 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
             // attributes are left as they are.
             if (_idNullable != null)
             {
-                var item = _element.Attribute("Id");
-                if (item == null)
+                var attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    item = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
             }
             if (_pagetypeidNullable != null)
             {
-                var item = _element.Attribute("PageTypeId");
-                if (item == null)
+                var attribute = _element.Attribute("PageTypeId");
+                if (attribute == null)
                 {
-                    item = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_pagetypeidNullable.Value);
+                    attribute.SetValue(_pagetypeidNullable.Value);
             }
             if (_allowedparentpagetypeidNullable != null)
             {
-                var item = _element.Attribute("AllowedParentPageTypeId");
-                if (item == null)
+                var attribute = _element.Attribute("AllowedParentPageTypeId");
+                if (attribute == null)
                 {
-                    item = new XAttribute("AllowedParentPageTypeId", _allowedparentpagetypeidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("AllowedParentPageTypeId", _allowedparentpagetypeidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_allowedparentpagetypeidNullable.Value);
+                    attribute.SetValue(_allowedparentpagetypeidNullable.Value);
             }            
         }        
     }

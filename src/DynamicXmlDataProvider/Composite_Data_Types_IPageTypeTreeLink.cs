@@ -172,11 +172,11 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
             get 
             {
                 if (_idNullable != null) return _idNullable.Value;
-                var item = _element.Attribute(_idXName);
-                if (item == null)
+                var attribute = _element.Attribute(_idXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'Id' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -191,11 +191,11 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
             get 
             {
                 if (_pagetypeidNullable != null) return _pagetypeidNullable.Value;
-                var item = _element.Attribute(_pagetypeidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_pagetypeidXName);
+                if (attribute == null)
                     throw new InvalidOperationException("The element attribute 'PageTypeId' is missing from the xml file");
 
-                return (Guid)item;
+                return (Guid)attribute;
             }
             set
             {
@@ -214,11 +214,11 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
             get 
             {
                 if (_treeidNullable != null) return _treeidNullable.Value;
-                var item = _element.Attribute(_treeidXName);
-                if (item == null)
+                var attribute = _element.Attribute(_treeidXName);
+                if (attribute == null)
                     return default(System.String);
 
-                return (String)item;
+                return (String)attribute;
             }
             // Null can be stored here. On commit, a stored null removes the attribute.
             set
@@ -244,44 +244,44 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
             _element = wrappedElement;
             if (_idNullable != null)
             {
-                var item = _element.Attribute("Id");
-                if (item == null)
+                var attribute = _element.Attribute("Id");
+                if (attribute == null)
                 {
-                    item = new XAttribute("Id", _idNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("Id", _idNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_idNullable.Value);
+                    attribute.SetValue(_idNullable.Value);
             }
             if (_pagetypeidNullable != null)
             {
-                var item = _element.Attribute("PageTypeId");
-                if (item == null)
+                var attribute = _element.Attribute("PageTypeId");
+                if (attribute == null)
                 {
-                    item = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("PageTypeId", _pagetypeidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_pagetypeidNullable.Value);
+                    attribute.SetValue(_pagetypeidNullable.Value);
             }
             // There are three cases for TreeId. If it was set to "abc" and the element has no
             // TreeId, the attribute is added. A second set to "def" overwrites it. A set to null
             // removes the attribute if it is present, and otherwise changes nothing.
             if (_treeidNullable != null)
             {
-                var item = _element.Attribute("TreeId");
+                var attribute = _element.Attribute("TreeId");
                 if (_treeidNullable.Value == null)
                 {
-                    if (item != null)
-                        item.Remove();
+                    if (attribute != null)
+                        attribute.Remove();
                 }
-                else if (item == null)
+                else if (attribute == null)
                 {
-                    item = new XAttribute("TreeId", _treeidNullable.Value);
-                    _element.Add(item);
+                    attribute = new XAttribute("TreeId", _treeidNullable.Value);
+                    _element.Add(attribute);
                 }
                 else
-                    item.SetValue(_treeidNullable.Value);
+                    attribute.SetValue(_treeidNullable.Value);
             }            
         }        
     }

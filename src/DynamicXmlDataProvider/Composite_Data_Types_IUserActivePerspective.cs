@@ -49,9 +49,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 			{
 				newElement.Add(new XAttribute("SerializedEntityToken", castedData.SerializedEntityToken));
 			}
-			Composite.Data.IData retval = new Composite_Data_Types_IUserActivePerspectiveWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IUserActivePerspectiveDataId(newElement)
+			Composite.Data.IData resultData = new Composite_Data_Types_IUserActivePerspectiveWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IUserActivePerspectiveDataId(newElement)
 			, providerName, typeof(Composite.Data.Types.IUserActivePerspective)));
-			return (T)retval;
+			return (T)resultData;
 		}
 	}
 	[EditorBrowsable(EditorBrowsableState.Never)]

@@ -50,9 +50,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 				newElement.Add(new XAttribute("ConsoleId", castedData.ConsoleId));
 			}
 			newElement.Add(new XAttribute("TimeStamp", castedData.TimeStamp));
-			Composite.Data.IData retval = new Composite_Data_Types_IUserConsoleInformationWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IUserConsoleInformationDataId(newElement)
+			Composite.Data.IData resultData = new Composite_Data_Types_IUserConsoleInformationWrapper(newElement, new Composite.Data.DataSourceId(new Composite_Data_Types_IUserConsoleInformationDataId(newElement)
 			, providerName, typeof(Composite.Data.Types.IUserConsoleInformation)));
-			return (T)retval;
+			return (T)resultData;
 		}
 	}
 	[EditorBrowsable(EditorBrowsableState.Never)]

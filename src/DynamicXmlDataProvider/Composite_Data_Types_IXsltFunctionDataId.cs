@@ -32,12 +32,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		{
 			// Requires the Id attribute and throws InvalidOperationException when it is missing;
 			// text that is not a GUID fails in the conversion below.
-			XAttribute keyattribute = element.Attribute(_IdXName);
-                        if(keyattribute == null)
+			XAttribute keyAttribute = element.Attribute(_IdXName);
+                        if(keyAttribute == null)
                         {
                             throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file.");
                         }
-			_propertyId = (System.Guid)keyattribute;
+			_propertyId = (System.Guid)keyAttribute;
 		}
 		
 		public System.Guid Id

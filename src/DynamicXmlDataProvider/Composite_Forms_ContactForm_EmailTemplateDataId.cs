@@ -33,12 +33,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		/// </summary>
 		public Composite_Forms_ContactForm_EmailTemplateDataId(XElement element)
 		{
-			var idElement = element.Attribute(_IdXName);
-			if (idElement == null)
+			var idAttribute = element.Attribute(_IdXName);
+			if (idAttribute == null)
 			{
 				throw new InvalidOperationException("Missing 'Id' attribute in a data store file.");
 			}
-			_propertyId = (System.Guid)idElement;
+			_propertyId = (System.Guid)idAttribute;
 		}
 
 		public Guid Id

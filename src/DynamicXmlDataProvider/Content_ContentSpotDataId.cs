@@ -32,12 +32,12 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 		{
 			// Throws InvalidOperationException when the element has no Id attribute; a value that
 			// is present but not a GUID fails in the conversion.
-			XAttribute keyattribute = element.Attribute(_IdXName);
-                        if(keyattribute == null)
+			XAttribute keyAttribute = element.Attribute(_IdXName);
+                        if(keyAttribute == null)
                         {
                             throw new System.InvalidOperationException("Missing 'Id' attribute in a data store file.");
                         }
-			_propertyId = (System.Guid)keyattribute;
+			_propertyId = (System.Guid)keyAttribute;
 		}
 		
 		public System.Guid Id

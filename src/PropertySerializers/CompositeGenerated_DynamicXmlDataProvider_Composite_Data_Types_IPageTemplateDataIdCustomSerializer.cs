@@ -26,11 +26,11 @@ namespace CompositeGenerated.PropertySerializers
 
 		public object Deserialize(System.Collections.Generic.Dictionary<string, string> objectState)
 		{
-			CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId desializedObject = new CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId();
+			CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId deserializedObject = new CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IPageTemplateDataId();
 			// Throws KeyNotFoundException if "Id" is absent. The current Id, the empty Guid, is
 			// passed as the fallback value.
-			desializedObject.Id = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.Guid>(objectState["Id"], desializedObject.Id);
-			return desializedObject;
+			deserializedObject.Id = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.Guid>(objectState["Id"], deserializedObject.Id);
+			return deserializedObject;
 		}
 
 

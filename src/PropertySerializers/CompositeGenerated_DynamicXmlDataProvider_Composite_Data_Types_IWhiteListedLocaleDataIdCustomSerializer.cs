@@ -25,11 +25,11 @@ namespace CompositeGenerated.PropertySerializers
 
 		public object Deserialize(System.Collections.Generic.Dictionary<string, string> objectState)
 		{
-			CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId desializedObject = new CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId();
+			CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId deserializedObject = new CompositeGenerated.DynamicXmlDataProvider.Composite_Data_Types_IWhiteListedLocaleDataId();
 			// The indexer throws if "CultureName" is missing; the fallback passed is the new
 			// object's null value.
-			desializedObject.CultureName = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.String>(objectState["CultureName"], desializedObject.CultureName);
-			return desializedObject;
+			deserializedObject.CultureName = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.String>(objectState["CultureName"], deserializedObject.CultureName);
+			return deserializedObject;
 		}
 
 

@@ -9,12 +9,12 @@ namespace CompositeGenerated.PropertySerializers
 		/// <exclude />
   		public void Serialize(object propertyClass, System.Text.StringBuilder serializedValues)
 		{
-			CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId __obj;
+			CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId dataId;
 			try
 			{
 				// Any failed cast is rethrown as ArgumentException with the original as the inner
 				// exception.
-				__obj = (CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId)propertyClass;
+				dataId = (CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId)propertyClass;
 			}
 			catch(System.Exception ex)
 			{
@@ -22,18 +22,18 @@ namespace CompositeGenerated.PropertySerializers
 			}
 
 			// Only the Id is written, because it is the whole key.
-			Composite.Core.Serialization.StringConversionServices.SerializeKeyValuePair(serializedValues, "Id", __obj.Id);
+			Composite.Core.Serialization.StringConversionServices.SerializeKeyValuePair(serializedValues, "Id", dataId.Id);
 		}
 
 		/// <exclude />
 		public object Deserialize(System.Collections.Generic.Dictionary<string, string> objectState)
 		{
-			CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId __obj = new CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId();
+			CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId dataId = new CompositeGenerated.DynamicXmlDataProvider.Domain_Entities_C1_ProductDataId();
             // Indexing the dictionary throws KeyNotFoundException when "Id" is absent, and the
-            // empty Guid already in __obj is passed as the second argument.
-            __obj.Id = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.Guid>(objectState["Id"], __obj.Id);
+            // empty Guid already in dataId is passed as the second argument.
+            dataId.Id = Composite.Core.Serialization.StringConversionServices.DeserializeValue<System.Guid>(objectState["Id"], dataId.Id);
 
-			return __obj;
+			return dataId;
 		}
 	}
 }
