@@ -90,9 +90,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             newElement = new XElement(elementName);
 // Id must be added before the key is built below, because the key constructor reads this attribute
 // and throws when it is missing.
-newElement.Add(new XAttribute(XName.Get("Id"), instance.Id));
-newElement.Add(new XAttribute(XName.Get("PageTypeId"), instance.PageTypeId));
-newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplateId));            
+newElement.Add(new XAttribute("Id", instance.Id));
+newElement.Add(new XAttribute("PageTypeId", instance.PageTypeId));
+newElement.Add(new XAttribute("PageTemplateId", instance.PageTemplateId));            
             // The DataSourceId ties the Id-based key to the provider name and the restriction
             // interface type.
             IData wrapperData = new Composite_Data_Types_IPageTypePageTemplateRestrictionWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypePageTemplateRestrictionDataId(newElement), providerName, typeof(Composite.Data.Types.IPageTypePageTemplateRestriction)));
@@ -149,7 +149,7 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
 
         private int? _hashcode;
         private Guid _propertyId;
-        static private XName _IdXName = XName.Get("Id");
+        static private XName _IdXName = "Id";
     }
 
 
@@ -173,9 +173,9 @@ newElement.Add(new XAttribute(XName.Get("PageTemplateId"), instance.PageTemplate
 
 
         static private MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-        static private XName _idXName = XName.Get("Id");
-        static private XName _pagetypeidXName = XName.Get("PageTypeId");
-        static private XName _pagetemplateidXName = XName.Get("PageTemplateId");
+        static private XName _idXName = "Id";
+        static private XName _pagetypeidXName = "PageTypeId";
+        static private XName _pagetemplateidXName = "PageTemplateId";
 
         public System.Guid Id
         {

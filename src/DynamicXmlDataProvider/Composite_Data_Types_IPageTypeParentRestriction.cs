@@ -88,9 +88,9 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             newElement = new XElement(elementName);
 // The Id attribute has to exist before the key is created below, because that constructor reads
 // it.
-newElement.Add(new XAttribute(XName.Get("Id"), instance.Id));
-newElement.Add(new XAttribute(XName.Get("PageTypeId"), instance.PageTypeId));
-newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.AllowedParentPageTypeId));            
+newElement.Add(new XAttribute("Id", instance.Id));
+newElement.Add(new XAttribute("PageTypeId", instance.PageTypeId));
+newElement.Add(new XAttribute("AllowedParentPageTypeId", instance.AllowedParentPageTypeId));            
             // The DataSourceId combines the Id-based key, the provider name and the
             // parent-restriction interface type.
             IData wrapperData = new Composite_Data_Types_IPageTypeParentRestrictionWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeParentRestrictionDataId(newElement), providerName, typeof(Composite.Data.Types.IPageTypeParentRestriction)));
@@ -148,7 +148,7 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
 
         private int? _hashcode;
         private Guid _propertyId;
-        static private XName _IdXName = XName.Get("Id");
+        static private XName _IdXName = "Id";
     }
 
 
@@ -172,9 +172,9 @@ newElement.Add(new XAttribute(XName.Get("AllowedParentPageTypeId"), instance.All
 
 
         static private MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-        static private XName _idXName = XName.Get("Id");
-        static private XName _pagetypeidXName = XName.Get("PageTypeId");
-        static private XName _allowedparentpagetypeidXName = XName.Get("AllowedParentPageTypeId");
+        static private XName _idXName = "Id";
+        static private XName _pagetypeidXName = "PageTypeId";
+        static private XName _allowedparentpagetypeidXName = "AllowedParentPageTypeId";
 
         public System.Guid Id
         {

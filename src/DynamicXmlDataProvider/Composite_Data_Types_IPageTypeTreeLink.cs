@@ -85,11 +85,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 
             newElement = new XElement(elementName);
 // Id is written first because the key constructor below reads it back and throws if it is absent.
-newElement.Add(new XAttribute(XName.Get("Id"), instance.Id));
-newElement.Add(new XAttribute(XName.Get("PageTypeId"), instance.PageTypeId));
+newElement.Add(new XAttribute("Id", instance.Id));
+newElement.Add(new XAttribute("PageTypeId", instance.PageTypeId));
 // A null TreeId leaves the attribute out, and the wrapper's getter turns that absence back into
 // null.
-if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), instance.TreeId));            
+if(instance.TreeId != null) newElement.Add(new XAttribute("TreeId", instance.TreeId));            
             IData wrapperData = new Composite_Data_Types_IPageTypeTreeLinkWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPageTypeTreeLinkDataId(newElement), providerName, typeof(Composite.Data.Types.IPageTypeTreeLink)));
 
             return (T)wrapperData;
@@ -143,7 +143,7 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
 
         private int? _hashcode;
         private Guid _propertyId;
-        static private XName _IdXName = XName.Get("Id");
+        static private XName _IdXName = "Id";
     }
 
 
@@ -163,9 +163,9 @@ if(instance.TreeId != null) newElement.Add(new XAttribute(XName.Get("TreeId"), i
 
 
         static private MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-        static private XName _idXName = XName.Get("Id");
-        static private XName _pagetypeidXName = XName.Get("PageTypeId");
-        static private XName _treeidXName = XName.Get("TreeId");
+        static private XName _idXName = "Id";
+        static private XName _pagetypeidXName = "PageTypeId";
+        static private XName _treeidXName = "TreeId";
 
         public System.Guid Id
         {

@@ -80,16 +80,16 @@ namespace CompositeGenerated.DynamicXmlDataProvider
             }
 
             newElement = new XElement(elementName);
-newElement.Add(new XAttribute(XName.Get("PublishDate"), instance.PublishDate));
+newElement.Add(new XAttribute("PublishDate", instance.PublishDate));
 // The fields from the general schedule interface are reached through a cast to ISchedule, which
 // the record must implement.
-newElement.Add(new XAttribute(XName.Get("Id"), ((Composite.Data.Types.ISchedule)instance).Id));
-newElement.Add(new XAttribute(XName.Get("DataTypeId"), ((Composite.Data.Types.ISchedule)instance).DataTypeId));
+newElement.Add(new XAttribute("Id", ((Composite.Data.Types.ISchedule)instance).Id));
+newElement.Add(new XAttribute("DataTypeId", ((Composite.Data.Types.ISchedule)instance).DataTypeId));
 // Null DataId or LocaleCultureName values leave their attributes out, so they are absent from the
 // XML rather than stored as empty values.
-if(((Composite.Data.Types.ISchedule)instance).DataId != null) newElement.Add(new XAttribute(XName.Get("DataId"), ((Composite.Data.Types.ISchedule)instance).DataId));
-newElement.Add(new XAttribute(XName.Get("WorkflowInstanceId"), ((Composite.Data.Types.ISchedule)instance).WorkflowInstanceId));
-if(((Composite.Data.Types.ISchedule)instance).LocaleCultureName != null) newElement.Add(new XAttribute(XName.Get("LocaleCultureName"), ((Composite.Data.Types.ISchedule)instance).LocaleCultureName));            
+if(((Composite.Data.Types.ISchedule)instance).DataId != null) newElement.Add(new XAttribute("DataId", ((Composite.Data.Types.ISchedule)instance).DataId));
+newElement.Add(new XAttribute("WorkflowInstanceId", ((Composite.Data.Types.ISchedule)instance).WorkflowInstanceId));
+if(((Composite.Data.Types.ISchedule)instance).LocaleCultureName != null) newElement.Add(new XAttribute("LocaleCultureName", ((Composite.Data.Types.ISchedule)instance).LocaleCultureName));            
             IData wrapperData = new Composite_Data_Types_IPublishScheduleWrapper(newElement, new DataSourceId(new Composite_Data_Types_IPublishScheduleDataId(newElement), providerName, typeof(Composite.Data.Types.IPublishSchedule)));
 
             return (T)wrapperData;
@@ -143,6 +143,6 @@ if(((Composite.Data.Types.ISchedule)instance).LocaleCultureName != null) newElem
 
         private int? _hashcode;
         private Guid _propertyId;
-        static private XName _IdXName = XName.Get("Id");
+        static private XName _IdXName = "Id";
     }
 }

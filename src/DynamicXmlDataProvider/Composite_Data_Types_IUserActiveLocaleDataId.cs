@@ -20,7 +20,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 	[EditorBrowsable(EditorBrowsableState.Never)]	
 	public sealed class Composite_Data_Types_IUserActiveLocaleDataId : IDataId
 	{
-		private static XName _IdXName = XName.Get("Id");
+		private static XName _IdXName = "Id";
 
 		private int? _hashcode;
 

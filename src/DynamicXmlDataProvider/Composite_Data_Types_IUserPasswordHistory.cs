@@ -93,7 +93,7 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 	[EditorBrowsable(EditorBrowsableState.Never)]	
 	public sealed class Composite_Data_Types_IUserPasswordHistoryDataId : IDataId
 	{
-		private static XName _IdXName = XName.Get("Id");
+		private static XName _IdXName = "Id";
 
 		private int? _hashcode;
 
@@ -147,11 +147,11 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 	public sealed class Composite_Data_Types_IUserPasswordHistoryWrapper : IUserPasswordHistory, IXElementWrapper
 	{
 		private static MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-		private static XName _idXName = XName.Get("Id");
-		private static XName _useridXName = XName.Get("UserId");
-		private static XName _passwordhashXName = XName.Get("PasswordHash");
-		private static XName _passwordsaltXName = XName.Get("PasswordSalt");
-		private static XName _setdateXName = XName.Get("SetDate");
+		private static XName _idXName = "Id";
+		private static XName _useridXName = "UserId";
+		private static XName _passwordhashXName = "PasswordHash";
+		private static XName _passwordsaltXName = "PasswordSalt";
+		private static XName _setdateXName = "SetDate";
 
 		private XElement _element;
 		private DataSourceId _dataSourceId;

@@ -21,16 +21,16 @@ namespace CompositeGenerated.DynamicXmlDataProvider
 	public sealed class Composite_Data_Types_IUserWrapper : IUser, IXElementWrapper
 	{
 		private static MethodInfo _elementMethodInfo = typeof(XElement).GetMethod("Element");
-		private static XName _idXName = XName.Get("Id");
-		private static XName _usernameXName = XName.Get("Username");
-		private static XName _nameXName = XName.Get("Name");
-		private static XName _emailXName = XName.Get("Email");
-		private static XName _groupXName = XName.Get("Group");
-		private static XName _islockedXName = XName.Get("IsLocked");
-		private static XName _lockoutreasonXName = XName.Get("LockoutReason");
-		private static XName _encryptedpasswordXName = XName.Get("EncryptedPassword");
-		private static XName _passwordhashsaltXName = XName.Get("PasswordHashSalt");
-		private static XName _lastpasswordchangedateXName = XName.Get("LastPasswordChangeDate");
+		private static XName _idXName = "Id";
+		private static XName _usernameXName = "Username";
+		private static XName _nameXName = "Name";
+		private static XName _emailXName = "Email";
+		private static XName _groupXName = "Group";
+		private static XName _islockedXName = "IsLocked";
+		private static XName _lockoutreasonXName = "LockoutReason";
+		private static XName _encryptedpasswordXName = "EncryptedPassword";
+		private static XName _passwordhashsaltXName = "PasswordHashSalt";
+		private static XName _lastpasswordchangedateXName = "LastPasswordChangeDate";
 
 		private XElement _element;
 		private DataSourceId _dataSourceId;
